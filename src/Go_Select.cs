@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class Go_Select : MonoBehaviour {
+
+	public AudioSource audioSource;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	public void SceneLoad()
+	{
+
+	}
+
+	/// <summary>
+	/// Sound plays only when a tap would be accepted.
+	/// </summary>
+	public void PlaySE_touch()
+	{
+		if(SceneFadeManager._fade_sequence == 1)
+		{
+			audioSource.Play ();
+		}
+	}
+
+	public void SceneChange()
+	{
+		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		{
+			// Selects screen 1 and clears Quiz_system.Q_Collect before the fade starts.
+			SceneChangeManager.MainMenu_Selected = 1;
+			Quiz_system.Q_Collect = 0;
+			SceneFadeManager._fade_sequence = 2;
+		}
+	}
+}

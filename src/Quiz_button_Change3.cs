@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement; // シーン遷移に必須
+
+/// <summary>
+/// Every frame, shows the sprite for the state of quiz button 3. Element needs at least three
+/// sprites.
+/// </summary>
+public class Quiz_button_Change3 : MonoBehaviour
+{
+    public Image BGImage;
+    public Sprite[] Element;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        // Any state other than 0, 1 or 2 leaves the last sprite in place.
+        switch (Quiz_system.Quiz_button3) {
+            case 0:
+                BGImage.sprite = Element[0];
+                break;
+            case 1:
+                BGImage.sprite = Element[1];
+                break;
+            case 2:
+                BGImage.sprite = Element[2];
+                break;
+            default:
+                break;
+            }
+	}
+}
