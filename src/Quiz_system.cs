@@ -702,7 +702,12 @@ public class Quiz_system : MonoBehaviour
 		m_panel[8].SetActive(true);
 		yield return new WaitForSeconds(3);
 
+		nextQuestion();
+	}
 
+	//次の問題へ進む
+	private void nextQuestion()
+	{
 		if (m_cnt < JSON_MAX - 1)
 		{
 			//ポップアウトを初期化
@@ -1170,6 +1175,8 @@ public class Quiz_system : MonoBehaviour
 	//最初に戻る
 	public void Gameover_button()
 	{
+		SceneChangeManager.MainMenu_Selected = 1;
+		Q_Collect = 0;
 		SceneFadeManager._fade_sequence = (int)SceneFadeManager.FadeState.TOP;
 
 	}
@@ -1184,28 +1191,7 @@ public class Quiz_system : MonoBehaviour
 		{
 			//解説タイマーを停止
 			StopCoroutine("resultAnswer");
-			if (m_cnt < JSON_MAX - 1)
-			{
-				obj.SetActive(false);
-
-				m_cnt++;
-
-				int j = int.Parse(stageDatas[(int)get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
-				j--;
-
-				quiz_id++;
-
-				int[] shuffle_num = Random_Math.Choice_Shuffle(choice_num).ToArray();
-				Array.Copy(shuffle_num, choice_num, 4);
-				for (int i = 0; i < 4; i++)
-				{
-					if (((int)choice_num[i] + 1) == Convert.ToInt32(quizDatas[j][(int)QUIZ_DATA.ANSWER_NUMBER]))
-					{
-						correct_num = i;
-					}
-				}
-				setQuestion();
-			}
+			nextQuestion();
 		}
 	}
 }

@@ -113,138 +113,9 @@ public class ScenesFadeManager : MonoBehaviour {
 				FadeFlag = 3;
 			}
 			break;
-		// LoadScene takes effect after this frame, so the active scene name stays the same through
-		// every check below and at most one branch matches. Case 3 runs again each frame until the
-		// new scene starts.
+		// Case 3 runs again each frame until the new scene starts.
 		case 3:
-			if (SceneManager.GetActiveScene().name == "Title") {
-				SceneManager.LoadScene("OP");
-			}
-			//OPへ
-			if (SceneManager.GetActiveScene().name == "OP") {
-				SceneManager.LoadScene("main");
-			}
-			//mainへ
-			if (SceneManager.GetActiveScene().name == "main") {
-				if (Selected_MainMenu == (int)Main.tansaku) {
-					SceneManager.LoadScene("select");
-				}
-				if (Selected_MainMenu == (int)Main.zukan) {
-					SceneManager.LoadScene("zukan");
-				}
-				if (Selected_MainMenu == (int)Main.seiseki) {
-					SceneManager.LoadScene("seiseki");
-				}
-				if (Selected_MainMenu == (int)Main.settei) {
-					SceneManager.LoadScene("settei");
-				}
-			}
-
-			//そのシーンからのmainに戻る
-			if (SceneManager.GetActiveScene().name == "select") {
-				if (Selected_MainMenu == (int)Main.BackMain) {
-					SceneManager.LoadScene("main");
-				}else if(Selected_MainMenu == (int)Main.Quize) {
-					SceneManager.LoadScene("Quize");
-				}
-			}
-
-			//成績
-			if (SceneManager.GetActiveScene().name == "seiseki") {
-				if (Selected_MainMenu == (int)Main.BackMain) {
-					SceneManager.LoadScene("main");
-				}
-			}
-			//設定
-			if (SceneManager.GetActiveScene().name == "settei") {
-				if (Selected_MainMenu == (int)Main.BackMain) {
-					SceneManager.LoadScene("main");
-				}
-			}
-			//図鑑
-			if (SceneManager.GetActiveScene().name == "zukan") {
-				if (Selected_MainMenu == (int)Main.BackMain) {
-					SceneManager.LoadScene("main");
-				}
-			}
-			//クイズ
-			if (SceneManager.GetActiveScene().name == "Quize") {
-				if (Selected_MainMenu == (int)Main.result) {
-					SceneManager.LoadScene("result");
-				}
-				if (Selected_MainMenu == (int)Main.tansaku) {
-					SceneManager.LoadScene("select");
-				}
-			}
-
-			//リザルトから
-			if (SceneManager.GetActiveScene().name == "result") {
-                // Stage flags come from saved data, with all stages uncleared when nothing is
-                // stored under "c_Data".
-                Clear clear = SaveData.GetClass<Clear>("c_Data", new Clear());
-				switch (Select.Selected_Category) {
-				// Both Kids categories share KIDS_Monster_Count and the stage 1 flag.
-				case (int)SelectCategory.Kids_Sports_Entertainment:
-				case (int)SelectCategory.Kids_Book_Knowlege:
-					// The Clear scene is shown only when exactly 6 monsters are defeated and that
-					// stage is not yet marked cleared; any other count goes back to select.
-					if(MonsterManager.KIDS_Monster_Count == 6 && !clear.stage1Clear) {
-						SceneManager.LoadScene("Clear");
-					} else {
-						SceneManager.LoadScene("select");
-					}
-					break;
-				case (int)SelectCategory.Daily_Supermarket:
-					if(MonsterManager.COUPON_Monster_Count == 6 && !clear.stage2Clear) {
-						SceneManager.LoadScene("Clear");
-					} else {
-						SceneManager.LoadScene("select");
-					}
-					break;
-				case (int)SelectCategory.Daily_Home_Cooking:
-					if(MonsterManager.RECIPE_Monster_Count == 6 && !clear.stage3Clear) {
-						SceneManager.LoadScene("Clear");
-					} else {
-						SceneManager.LoadScene("select");
-					}
-					break;
-				case (int)SelectCategory.Daily_EatingOut:
-					if(MonsterManager.EATINGOUT_Monster_Count == 6 && !clear.stage4Clear) {
-						SceneManager.LoadScene("Clear");
-					} else {
-						SceneManager.LoadScene("select");
-					}
-					break;
-				case (int)SelectCategory.Daily_Information:
-					if(MonsterManager.INFORMATION_Monster_Count == 6 && !clear.stage5Clear) {
-						SceneManager.LoadScene("Clear");
-					} else {
-						SceneManager.LoadScene("select");
-					}
-					break;
-				// An unknown category loads nothing, so the fade stays in state 3 on the result
-				// screen.
-				default:
-					break;
-				}
-			}
-			//クリア
-			if (SceneManager.GetActiveScene().name == "Clear") {
-				// Five categories of 6 monsters each make 30, for example 6+6+6+6+6, which leads
-				// to the ending.
-				int count = MonsterManager.KIDS_Monster_Count + MonsterManager.COUPON_Monster_Count + MonsterManager.RECIPE_Monster_Count + MonsterManager.EATINGOUT_Monster_Count + MonsterManager.INFORMATION_Monster_Count;
-				//ステージ条件:6体倒す
-				if (count >= 30) {
-					SceneManager.LoadScene("Ending");
-				} else {
-					SceneManager.LoadScene("select");
-				}
-			}
-			//エンディング
-			if (SceneManager.GetActiveScene().name == "Ending") {
-				//mainへ
-				SceneManager.LoadScene("main");
-			}
+			SceneChange();
 			break;
 		}
 
@@ -256,5 +127,144 @@ public class ScenesFadeManager : MonoBehaviour {
 			}
 		}
 
+	}
+
+	/// <summary>
+	/// Loads the scene that follows the active one. LoadScene takes effect after this frame, so the
+	/// active scene name stays the same through every check below and at most one branch matches.
+	/// </summary>
+	public static void SceneChange()
+	{
+		if (SceneManager.GetActiveScene().name == "Splash") {
+			SceneManager.LoadScene("Title");
+		}
+		if (SceneManager.GetActiveScene().name == "Title") {
+			SceneManager.LoadScene("OP");
+		}
+		//OPへ
+		if (SceneManager.GetActiveScene().name == "OP") {
+			SceneManager.LoadScene("main");
+		}
+		//mainへ
+		if (SceneManager.GetActiveScene().name == "main") {
+			if (Selected_MainMenu == (int)Main.tansaku) {
+				SceneManager.LoadScene("select");
+			}
+			if (Selected_MainMenu == (int)Main.zukan) {
+				SceneManager.LoadScene("zukan");
+			}
+			if (Selected_MainMenu == (int)Main.seiseki) {
+				SceneManager.LoadScene("seiseki");
+			}
+			if (Selected_MainMenu == (int)Main.settei) {
+				SceneManager.LoadScene("settei");
+			}
+		}
+
+		//そのシーンからのmainに戻る
+		if (SceneManager.GetActiveScene().name == "select") {
+			if (Selected_MainMenu == (int)Main.BackMain) {
+				SceneManager.LoadScene("main");
+			}else if(Selected_MainMenu == (int)Main.Quize) {
+				SceneManager.LoadScene("Quize");
+			}
+		}
+
+		//成績
+		if (SceneManager.GetActiveScene().name == "seiseki") {
+			if (Selected_MainMenu == (int)Main.BackMain) {
+				SceneManager.LoadScene("main");
+			}
+		}
+		//設定
+		if (SceneManager.GetActiveScene().name == "settei") {
+			if (Selected_MainMenu == (int)Main.BackMain) {
+				SceneManager.LoadScene("main");
+			}
+		}
+		//図鑑
+		if (SceneManager.GetActiveScene().name == "zukan") {
+			if (Selected_MainMenu == (int)Main.BackMain) {
+				SceneManager.LoadScene("main");
+			}
+		}
+		//クイズ
+		if (SceneManager.GetActiveScene().name == "Quize") {
+			if (Selected_MainMenu == (int)Main.result) {
+				SceneManager.LoadScene("result");
+			}
+			if (Selected_MainMenu == (int)Main.tansaku) {
+				SceneManager.LoadScene("select");
+			}
+		}
+
+		//リザルトから
+		if (SceneManager.GetActiveScene().name == "result") {
+                // Stage flags come from saved data, with all stages uncleared when nothing is
+                // stored under "c_Data".
+                Clear clear = SaveData.GetClass<Clear>("c_Data", new Clear());
+			switch (Select.Selected_Category) {
+			// Both Kids categories share KIDS_Monster_Count and the stage 1 flag.
+			case (int)SelectCategory.Kids_Sports_Entertainment:
+			case (int)SelectCategory.Kids_Book_Knowlege:
+				// The Clear scene is shown only when exactly 6 monsters are defeated and that
+				// stage is not yet marked cleared; any other count goes back to select.
+				if(MonsterManager.KIDS_Monster_Count == 6 && !clear.stage1Clear) {
+					SceneManager.LoadScene("Clear");
+				} else {
+					SceneManager.LoadScene("select");
+				}
+				break;
+			case (int)SelectCategory.Daily_Supermarket:
+				if(MonsterManager.COUPON_Monster_Count == 6 && !clear.stage2Clear) {
+					SceneManager.LoadScene("Clear");
+				} else {
+					SceneManager.LoadScene("select");
+				}
+				break;
+			case (int)SelectCategory.Daily_Home_Cooking:
+				if(MonsterManager.RECIPE_Monster_Count == 6 && !clear.stage3Clear) {
+					SceneManager.LoadScene("Clear");
+				} else {
+					SceneManager.LoadScene("select");
+				}
+				break;
+			case (int)SelectCategory.Daily_EatingOut:
+				if(MonsterManager.EATINGOUT_Monster_Count == 6 && !clear.stage4Clear) {
+					SceneManager.LoadScene("Clear");
+				} else {
+					SceneManager.LoadScene("select");
+				}
+				break;
+			case (int)SelectCategory.Daily_Information:
+				if(MonsterManager.INFORMATION_Monster_Count == 6 && !clear.stage5Clear) {
+					SceneManager.LoadScene("Clear");
+				} else {
+					SceneManager.LoadScene("select");
+				}
+				break;
+			// An unknown category loads nothing, so the fade stays in state 3 on the result
+			// screen.
+			default:
+				break;
+			}
+		}
+		//クリア
+		if (SceneManager.GetActiveScene().name == "Clear") {
+			// Five categories of 6 monsters each make 30, for example 6+6+6+6+6, which leads
+			// to the ending.
+			int count = MonsterManager.KIDS_Monster_Count + MonsterManager.COUPON_Monster_Count + MonsterManager.RECIPE_Monster_Count + MonsterManager.EATINGOUT_Monster_Count + MonsterManager.INFORMATION_Monster_Count;
+			//ステージ条件:6体倒す
+			if (count >= 30) {
+				SceneManager.LoadScene("Ending");
+			} else {
+				SceneManager.LoadScene("select");
+			}
+		}
+		//エンディング
+		if (SceneManager.GetActiveScene().name == "Ending") {
+			//mainへ
+			SceneManager.LoadScene("main");
+		}
 	}
 }

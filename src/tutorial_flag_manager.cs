@@ -129,6 +129,7 @@ public class tutorial_flag_manager : MonoBehaviour {
 					//どこまでチュートリアル進めたかのフラグを立てる
 
 					tutorial_play = 2;
+					t_data.tutorialPlay = tutorial_play;
 					SaveData.SetClass<Tutorial>("t_Data", t_data);
 					SaveData.Save();
 				}
