@@ -251,6 +251,37 @@ public class Delete_Data : MonoBehaviour {
 		MonsterManager.MonsterID_29_Get = 0;
 		MonsterManager.MonsterID_30_Get = 0;
 
+		MonsterManager.MonsterID_1 = false;
+		MonsterManager.MonsterID_2 = false;
+		MonsterManager.MonsterID_3 = false;
+		MonsterManager.MonsterID_4 = false;
+		MonsterManager.MonsterID_5 = false;
+		MonsterManager.MonsterID_6 = false;
+		MonsterManager.MonsterID_7 = false;
+		MonsterManager.MonsterID_8 = false;
+		MonsterManager.MonsterID_9 = false;
+		MonsterManager.MonsterID_10 = false;
+		MonsterManager.MonsterID_11 = false;
+		MonsterManager.MonsterID_12 = false;
+		MonsterManager.MonsterID_13 = false;
+		MonsterManager.MonsterID_14 = false;
+		MonsterManager.MonsterID_15 = false;
+		MonsterManager.MonsterID_16 = false;
+		MonsterManager.MonsterID_17 = false;
+		MonsterManager.MonsterID_18 = false;
+		MonsterManager.MonsterID_19 = false;
+		MonsterManager.MonsterID_20 = false;
+		MonsterManager.MonsterID_21 = false;
+		MonsterManager.MonsterID_22 = false;
+		MonsterManager.MonsterID_23 = false;
+		MonsterManager.MonsterID_24 = false;
+		MonsterManager.MonsterID_25 = false;
+		MonsterManager.MonsterID_26 = false;
+		MonsterManager.MonsterID_27 = false;
+		MonsterManager.MonsterID_28 = false;
+		MonsterManager.MonsterID_29 = false;
+		MonsterManager.MonsterID_30 = false;
+
 		MonsterManager.KIDS_Monster_Count = 0;
 		MonsterManager.COUPON_Monster_Count = 0;
 		MonsterManager.RECIPE_Monster_Count = 0;
