@@ -4,6 +4,7 @@
 //   wait SECONDS        run that much game time
 //   tap [NAME]          touch an object (its name or path), or the screen, and let go
 //   press NAME          touch it and hold;  release NAME   let go
+//   move [NAME]         slide the held finger onto an object, or off onto the screen
 //   swipe left|right    drag a finger across the screen (and the scroll view)
 //   slide NAME VALUE    drag a slider to VALUE
 //   back                the phone's back key
@@ -43,6 +44,7 @@ namespace Example
                     case "tap": Touch(arg, true, true); break;
                     case "press": Touch(arg, true, false); break;
                     case "release": Touch(arg, false, true); break;
+                    case "move": Move(arg); break;
                     case "swipe": Swipe(arg == "left" ? -600 : 600); break;
                     case "slide": Slide(arg); break;
                     case "back": Input.KeyDown(KeyCode.Escape); Frames(1); break;
@@ -93,10 +95,11 @@ namespace Example
         {
             GameObject go = name == "" ? null : Find(name);
             if (go == null && name != "") return;
-            GameObject hit = go == null ? null : Build.Covers.Where(c => c.cover && c.cover.activeInHierarchy && Under(go, c.under)).Select(c => c.cover).FirstOrDefault() ?? go;
+            GameObject hit = Hit(go);
             var data = new PointerEventData { position = go == null ? new Vector2(540, 960) : ScreenPoint(go) };
             if (down)
             {
+                hovered = hit;
                 Input.MouseDown(data.position);
                 Send<IPointerEnterHandler>(hit, h => h.OnPointerEnter(data));
                 Send<IPointerDownHandler>(hit, h => h.OnPointerDown(data));
@@ -108,8 +111,32 @@ namespace Example
                 Send<IPointerUpHandler>(hit, h => h.OnPointerUp(data));
                 Send<IPointerClickHandler>(hit, h => h.OnPointerClick(data));
                 Send<IPointerExitHandler>(hit, h => h.OnPointerExit(data));
+                hovered = null;
                 Frames(1);
             }
+        }
+
+        // What the finger is over: the object, or an overlay that covers it.
+        static GameObject Hit(GameObject go)
+        {
+            return go == null ? null : Build.Covers.Where(c => c.cover && c.cover.activeInHierarchy && Under(go, c.under)).Select(c => c.cover).FirstOrDefault() ?? go;
+        }
+
+        static GameObject hovered;
+
+        // The held finger slides: the object it leaves gets the pointer's exit, the one it reaches
+        // the enter.
+        static void Move(string name)
+        {
+            GameObject go = name == "" ? null : Find(name);
+            if (go == null && name != "") return;
+            GameObject hit = Hit(go);
+            var data = new PointerEventData { position = go == null ? new Vector2(540, 960) : ScreenPoint(go) };
+            Input.mousePosition = data.position;
+            Send<IPointerExitHandler>(hovered, h => h.OnPointerExit(data));
+            hovered = hit;
+            Send<IPointerEnterHandler>(hit, h => h.OnPointerEnter(data));
+            Frames(1);
         }
 
         static bool Under(GameObject go, GameObject parent)
