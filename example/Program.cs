@@ -4,7 +4,8 @@
 //   wait SECONDS        run that much game time
 //   tap [NAME]          touch an object (its name or path), or the screen, and let go
 //   press NAME          touch it and hold;  release NAME   let go
-//   swipe left|right    drag a finger across the screen (and the scroll view)
+//   swipe left|right [PIXELS]  drag a finger across the screen (and the scroll view), 600
+//                       pixels unless told
 //   slide NAME VALUE    drag a slider to VALUE
 //   back                the phone's back key
 //   show                print the scene: one line per active object and what it shows, then
@@ -43,7 +44,7 @@ namespace Example
                     case "tap": Touch(arg, true, true); break;
                     case "press": Touch(arg, true, false); break;
                     case "release": Touch(arg, false, true); break;
-                    case "swipe": Swipe(arg == "left" ? -600 : 600); break;
+                    case "swipe": Swipe((arg.StartsWith("left") ? -1 : 1) * (arg.Contains(' ') ? float.Parse(arg.Split(' ')[1]) : 600)); break;
                     case "slide": Slide(arg); break;
                     case "back": Input.KeyDown(KeyCode.Escape); Frames(1); break;
                     case "show": Show(); break;

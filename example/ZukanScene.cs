@@ -8,7 +8,11 @@ namespace Example
     {
         static void Zukan()
         {
-            Build.Camera();
+            // The camera sees the canvas at one unit a pixel, so FixedScrollRect's tap (a short
+            // drag) finds the slot under the finger by its collider.
+            Camera camera = Build.Camera();
+            camera.orthographicSize = 960;
+            camera.transform.position = new Vector3(540, 960, -10);
             GameObject canvas = Build.Canvas();
             var pictures = new Sprite[31];
             pictures[0] = Build.Sprite("monster_unknown");
@@ -40,6 +44,8 @@ namespace Example
             {
                 Button slot = Build.Button(page, "box" + (i + 1));
                 box[i] = slot.gameObject;
+                box[i].transform.position = new Vector3(200 + 340 * (i % 3), 1100 - 400 * (i / 3), 0);
+                box[i].AddComponent<BoxCollider2D>().size = new Vector2(300, 300);
                 table.boxImage[i] = slot.GetComponent<Image>();
                 table.TextNumber[i] = Build.Text(box[i], "No");
                 table.Find[i] = Build.Image(box[i], "New", "mark_new");
