@@ -5,7 +5,8 @@
 //   tap [NAME]          touch an object (its name or path), or the screen, and let go
 //   press NAME          touch it and hold;  release NAME   let go
 //   move [NAME]         slide the held finger onto an object, or off onto the screen
-//   swipe left|right    drag a finger across the screen (and the scroll view)
+//   swipe left|right [PIXELS]  drag a finger across the screen (and the scroll view), 600
+//                       pixels unless told
 //   slide NAME VALUE    drag a slider to VALUE
 //   back                the phone's back key
 //   show                print the scene: one line per active object and what it shows, then
@@ -45,7 +46,7 @@ namespace Example
                     case "press": Touch(arg, true, false); break;
                     case "release": Touch(arg, false, true); break;
                     case "move": Move(arg); break;
-                    case "swipe": Swipe(arg == "left" ? -600 : 600); break;
+                    case "swipe": Swipe((arg.StartsWith("left") ? -1 : 1) * (arg.Contains(' ') ? float.Parse(arg.Split(' ')[1]) : 600)); break;
                     case "slide": Slide(arg); break;
                     case "back": Input.KeyDown(KeyCode.Escape); Frames(1); break;
                     case "show": Show(); break;
