@@ -154,7 +154,6 @@ namespace Example
         static void Result()
         {
             GameObject canvas = Build.Canvas();
-            Build.Image(canvas, "Back", "result_back");
             Build.On<Go_Select>(Build.Button(canvas, "Next"), "se_touch", s => s.PlaySE_touch, s => s.SceneChange);
         }
 
