@@ -123,6 +123,7 @@ namespace Example
             Build.Image(result, "True", "popup_true", false);
             Build.Image(result, "False", "popup_false", false);
             Build.Image(result, "TimeOver", "popup_timeover", false);
+            Build.Cover(result, question);
 
             GameObject get = Build.Ui(layout, "Get_result", false);
             Build.Image(get, "Get_monster");
