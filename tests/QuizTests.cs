@@ -117,7 +117,7 @@ namespace Tests
             Assert.Null(game.Line(L + "Result/TimeOver"));
             game.Do("wait 1");
             Assert.NotNull(game.Line(L + "Result/TimeOver"));
-            game.Do("tap StopButton", "wait 1", "tap Top", "wait 1");
+            game.Do("wait 3", "tap StopButton", "wait 1", "tap Top", "wait 1");
             Assert.Equal("select", game.Scene());
         }
 
