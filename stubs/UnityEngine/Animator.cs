@@ -36,8 +36,6 @@ namespace UnityEngine
             set { controller = value; Restart(); }
         }
 
-        public string currentState { get { return state; } }
-
         float Length(string s) { return controller != null && s != null && controller.lengths.TryGetValue(s, out float l) ? l : 1; }
 
         public void Play(string stateName) { Play(stateName, -1, 0); }

@@ -189,7 +189,6 @@ namespace UnityEngine
     {
         public Vector2 anchoredPosition;
         public Vector2 sizeDelta = new Vector2(100, 100);
-        public Vector2 anchorMin = Vector2.zero;
         public Vector2 anchorMax = new Vector2(1, 1);
     }
 
