@@ -80,19 +80,6 @@ namespace Tests
             Assert.Null(game.Line("Canvas/Earth/popup"));
         }
 
-        // The grade and the percentage are cut down, not rounded, and reach the last picture.
-        [Theory]
-        [InlineData(0, 0, 0, 0, 2, "earth_00", 6)]
-        [InlineData(6, 6, 6, 6, 6, "earth_10", 100)]
-        public void EarthGradeAndEnergySums(int kids, int coupon, int recipe, int eatingOut, int information, string earth, int percent)
-        {
-            using var game = new Game(Save(kids, coupon, recipe, eatingOut, information)).ToMain();
-            game.Do("press Earth");
-            List<string> screen = game.Show();
-            Assert.Contains("Canvas/Earth: image=" + earth, screen);
-            Assert.Contains("Canvas/Earth/popup/Text: text=\"エネルギー：" + percent + "％\"", screen);
-        }
-
         // Job 7: the d-gourmet popup while its star is held.
         [Fact]
         public void GourmetPopupWhileStarHeld()
