@@ -6,7 +6,7 @@ public class Quiz_button
 	public enum ButtonState
 	{
 		NONE = 0,
-		RIGHT,		//正解
-		WRONG		//不正解
+		RIGHT,		//押されたボタン (the pressed button)
+		WRONG		//ほかのボタン、時間切れでは全部 (the others; all four on a time-out)
 	}
 }
