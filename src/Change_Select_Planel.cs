@@ -10,6 +10,34 @@ public class Change_Select_Planel : MonoBehaviour {
 
         Sprite Choise_Planel = Resources.Load("UI_Select/UI_select_4_kids_star", typeof(Sprite)) as Sprite;
 
+        Clear save_Data = SaveData.GetClass<Clear>("c_Data", new Clear());
+
+        switch (Select.Selected_Category)
+        {
+            case 0:
+            case 1:
+                save_Data.stage1Clear = true;
+                break;
+            case 2:
+                save_Data.stage2Clear = true;
+                Choise_Planel = Resources.Load("UI_Select/UI_select_1_ticket_star", typeof(Sprite)) as Sprite;
+                break;
+            case 3:
+                save_Data.stage3Clear = true;
+                Choise_Planel = Resources.Load("UI_Select/UI_select_5_recipe_star", typeof(Sprite)) as Sprite;
+                break;
+            case 4:
+                save_Data.stage4Clear = true;
+                Choise_Planel = Resources.Load("UI_Select/UI_select_2_gaisyoku_star", typeof(Sprite)) as Sprite;
+                break;
+            case 5:
+                save_Data.stage5Clear = true;
+                Choise_Planel = Resources.Load("UI_Select/UI_select_3_info_star", typeof(Sprite)) as Sprite;
+                break;
+        }
+        SaveData.SetClass("c_Data", save_Data);
+        SaveData.Save();
+
         if (earth_grade == 30)
         {
             Choise_Planel = Resources.Load("UI_home/earth/earth_10", typeof(Sprite)) as Sprite;
@@ -47,36 +75,6 @@ public class Change_Select_Planel : MonoBehaviour {
             Animator monsterAnimator2 = Doctor.GetComponent<Animator>();
             monsterAnimator2.Play("fadein_doctor_animation", 0, 0.5f);
 
-        }
-        else
-        {
-            Clear save_Data = SaveData.GetClass<Clear>("c_Data", new Clear());
-
-            switch (Select.Selected_Category)
-            {
-                case 0:
-                case 1:
-                    save_Data.stage1Clear = true;
-                    break;
-                case 2:
-                    save_Data.stage2Clear = true;
-                    Choise_Planel = Resources.Load("UI_Select/UI_select_1_ticket_star", typeof(Sprite)) as Sprite;
-                    break;
-                case 3:
-                    save_Data.stage3Clear = true;
-                    Choise_Planel = Resources.Load("UI_Select/UI_select_5_recipe_star", typeof(Sprite)) as Sprite;
-                    break;
-                case 4:
-                    save_Data.stage4Clear = true;
-                    Choise_Planel = Resources.Load("UI_Select/UI_select_2_gaisyoku_star", typeof(Sprite)) as Sprite;
-                    break;
-                case 5:
-                    save_Data.stage5Clear = true;
-                    Choise_Planel = Resources.Load("UI_Select/UI_select_3_info_star", typeof(Sprite)) as Sprite;
-                    break;
-            }
-            SaveData.SetClass("c_Data", save_Data);
-            SaveData.Save();
         }
 
         Image image = this.GetComponent<Image>();

@@ -134,6 +134,7 @@ namespace Tests
             Assert.Equal("Ending", game.Scene());
             game.Do("wait 21");
             Assert.Equal("main", game.Scene());
+            Assert.True(game.Saved()["c_Data"].GetProperty("stage3Clear").GetBoolean());
         }
 
         // Each star reads its block of stage_master (kids 1, coupon 3, recipe 0, eating out 2, info 4)
