@@ -205,7 +205,7 @@ namespace Example
                     else if (c is Image i) parts.Add("image=" + Name(i.sprite) + Alpha(i.color) + (i.enabled ? "" : " off"));
                     else if (c is SpriteRenderer r) parts.Add("sprite=" + Name(r.sprite) + Alpha(r.color) + (r.enabled ? "" : " off") + " layer=" + r.sortingLayerName + "/" + r.sortingOrder);
                     else if (c is AudioSource a && a.isPlaying) parts.Add("plays=" + a.clip.name);
-                    else if (c is MeshFilter m && m.sharedMesh != null) parts.Add("mesh=" + string.Join(" ", m.sharedMesh.vertices.Select(v => ((Vector2)v).ToString())));
+                    else if (c is MeshFilter m && m.sharedMesh != null) parts.Add("mesh=" + string.Join(" ", m.sharedMesh.triangles.Select(k => ((Vector2)m.sharedMesh.vertices[k]).ToString())));
                     else if (c is Slider s) parts.Add("value=" + s.value.ToString("0.##"));
                     else if (c is RectTransform rt && (rt.anchorMax.x != 1 || rt.anchorMax.y != 1)) parts.Add("anchorMax=" + rt.anchorMax);
                 }

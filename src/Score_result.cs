@@ -504,9 +504,9 @@ public class Score_result : MonoBehaviour
 			new Vector2 (1f, 0.0f),
 			new Vector2 (1f, 1f)
 		};
-		// Winding order decides which side faces the camera. Swapping the two outer vertices flips
-		// the face.
-		myMesh.triangles = new int[] { 0, 1, 2  };
+		// Winding order decides which side faces the camera. The second axis lies left of the
+		// fourth, so the outer vertices are drawn in swapped order to wind clockwise like the others.
+		myMesh.triangles = new int[] { 0, 2, 1  };
 
 		// Bounds must be recalculated after the vertices are set, or the mesh may be culled using
 		// stale bounds.

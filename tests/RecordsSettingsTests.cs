@@ -61,7 +61,8 @@ namespace Tests
             game.ToMain().Do("tap Seiseki", "wait 2");
             List<string> screen = game.Show();
             Assert.Equal(new[] { Marker("KIDS", 2), Marker("COUPON", 0), Marker("RECIPE", 5), Marker("EATINGOUT", 0), Marker("INFOMATION", 5) }, Markers(screen));
-            Assert.Contains("Canvas/Mapping/Kids_Info_mesh: mesh=(0, 0) (-91, -126) (91, -126)", screen);
+            // Each triangle's corners in the order drawn: all wind clockwise, facing the camera.
+            Assert.Contains("Canvas/Mapping/Kids_Info_mesh: mesh=(0, 0) (91, -126) (-91, -126)", screen);
             Assert.Contains("Canvas/Mapping/Kids_Eatout_mesh: mesh=(0, 0) (-91, -126) (-5, 1)", screen);
             Assert.Contains("Canvas/Mapping/Info_Coupon_mesh: mesh=(0, 0) (85, 26) (91, -126)", screen);
             Assert.Contains("Canvas/Mapping/Recipe_Eatout_mesh: mesh=(0, 0) (-5, 1) (0, 5)", screen);
