@@ -17,6 +17,7 @@ public class FixedScrollRect : ScrollRect {
 	private const float MAX_DISTANCE = 400f;
 	
 	public bool isDrag { get; private set;}
+	private bool isFingerDrag;
 	private Vector2 startPos;
 	private InfiniteScroll _infinityScroll;
 	private InfiniteScroll infinityScroll {
@@ -80,12 +81,12 @@ public class FixedScrollRect : ScrollRect {
 
 		//前か次でどちらもなかったら
 		if (!zukan_Feed_page.NEXT && !zukan_Feed_page.BACK) {
-			isDrag = false;
+			isDrag = isFingerDrag;
 		}
 
 		//戻るか次でなかったら
 		if (!zukan_Feed_page.BACK && !zukan_Feed_page.NEXT) {
-			isDrag = false;
+			isDrag = isFingerDrag;
 		}
 		
 		// Snapping runs only when nothing is dragging and speed is 200 or less.
@@ -113,6 +114,7 @@ public class FixedScrollRect : ScrollRect {
 		startPos = eventData.position;
 		base.OnBeginDrag(eventData);
 		isDrag = true;
+		isFingerDrag = true;
 	}
 	
 	//ドラッグ終了時
@@ -133,6 +135,7 @@ public class FixedScrollRect : ScrollRect {
 		}
 
 		isDrag = false;
+		isFingerDrag = false;
 	}
 }
 
