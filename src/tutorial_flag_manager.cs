@@ -50,8 +50,9 @@ public class tutorial_flag_manager : MonoBehaviour {
 		GameObject docter = layout.transform.Find("docter").gameObject;
 		GameObject twin_kid = layout.transform.Find("twin_kids").gameObject;
 
-		// Uses the same key, t_Data, that case 3 writes when it saves.
+		// Reads the progress that case 3 saves under the same key, t_Data.
 		t_data = SaveData.GetClass<Tutorial>("t_Data", new Tutorial());
+		tutorial_play = t_data.tutorialPlay;
 
 
 		//フラグによって処理を分岐する
