@@ -14,7 +14,7 @@ public class textLoad : MonoBehaviour
 	void Start ()
 	{
 		/* Resource直下のXMLをキャスト */
-		Question Q_question = Resources.Load("quiz") as Question;
+		quiestion = Resources.Load("quiz") as Question;
 	}
 	
 	void Update ()
