@@ -15,7 +15,7 @@ namespace Tests
                 ("z_Data", new { FindMonster = seen }));
         }
 
-        // Job 3: every saved block is read when main opens.
+        // Every saved block is read when main opens.
         [Fact]
         public void MainReadsTheSavedProgress()
         {
@@ -37,7 +37,7 @@ namespace Tests
             Assert.Equal("image=point", game.Line("Canvas/Mapping/KIDS/point_KIDS (0)"));
         }
 
-        // Job 4: three pages on a new save, then saved as finished and the home music.
+        // Three pages on a new save, then saved as finished and the home music.
         [Fact]
         public void TutorialTurnsThreePagesThenHomeMusic()
         {
@@ -67,7 +67,7 @@ namespace Tests
             Assert.Contains("BGM/BGM_manager: plays=bgm_home", screen);
         }
 
-        // Job 6: the earth by grade (17 monsters / 3), and its energy while held.
+        // The earth by grade (17 monsters / 3), and its energy while held.
         [Fact]
         public void EarthShowsItsGradeAndEnergyWhileHeld()
         {
@@ -80,7 +80,7 @@ namespace Tests
             Assert.Null(game.Line("Canvas/Earth/popup"));
         }
 
-        // Job 7: the d-gourmet popup while its star is held.
+        // The d-gourmet popup while its star is held.
         [Fact]
         public void GourmetPopupWhileStarHeld()
         {
@@ -108,7 +108,7 @@ namespace Tests
             Assert.Null(game.Line(popup));
         }
 
-        // Job 8: the marker shows while an owned monster is not yet seen in the zukan.
+        // The marker shows while an owned monster is not yet seen in the zukan.
         [Theory]
         [InlineData(1u | 1u << 24, "image=mark_new a=0")]
         [InlineData(1u, "image=mark_new")]
@@ -118,7 +118,7 @@ namespace Tests
             Assert.Equal(marker, game.Line("Canvas/Zukan/NewMark"));
         }
 
-        // Job 9: each link opens its page.
+        // Each link opens its page.
         [Theory]
         [InlineData("", "Link", "https://www.partner-portal.example/gourmet/?lan=1&utm_source=quizap_grm_top&")]
         [InlineData("", "LunchPassport", "https://gourmet.dmkt-sp.jp/gourmet/lunchpassport?")]
@@ -146,7 +146,7 @@ namespace Tests
             Assert.Single(printed, l => l.StartsWith("open: "));
         }
 
-        // Job 19: in a development build the debug button grants a random monster, saved, owned
+        // In a development build the debug button grants a random monster, saved, owned
         // and new.
         [Fact]
         public void DebugButtonGrantsAMonster()
