@@ -18,7 +18,7 @@ public class Go_ActivationCode : MonoBehaviour {
 	/// </summary>
 	public void Link()
 	{
-			if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+			if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 			{
 				Application.OpenURL ("http://www.activation.example/api4/activationcode.html");
 			}

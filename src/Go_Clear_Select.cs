@@ -21,7 +21,7 @@ public class Go_Clear_Select : MonoBehaviour {
 		Animator animor = obj.GetComponent<Animator>();
 
 
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
 			if(animor.GetCurrentAnimatorStateInfo(0).IsName("cleartext_popup_animation"))
 			{
@@ -35,7 +35,7 @@ public class Go_Clear_Select : MonoBehaviour {
 						// Same three assignments as SceneChange. Keep both in step.
 						SceneChangeManager.MainMenu_Selected = 1;
 						Quiz_system.Q_Collect = 0;
-						SceneFadeManager._fade_sequence = 2;
+						SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 					}
 				}
 			}
@@ -49,7 +49,7 @@ public class Go_Clear_Select : MonoBehaviour {
 
 	public void PlaySE_touch()
 	{
-		if(SceneFadeManager._fade_sequence == 1)
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 		{
 			audioSource.Play ();
 		}
@@ -60,7 +60,7 @@ public class Go_Clear_Select : MonoBehaviour {
 	/// </summary>
 	public void SceneChange()
 	{
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
 			GameObject obj = GameObject.Find ("Popup");
 			Animator animor = obj.GetComponent<Animator>();
@@ -71,7 +71,7 @@ public class Go_Clear_Select : MonoBehaviour {
 				{
 					SceneChangeManager.MainMenu_Selected = 1;
 					Quiz_system.Q_Collect = 0;
-					SceneFadeManager._fade_sequence = 2;
+					SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 				}
 			}
 		}

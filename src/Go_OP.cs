@@ -27,7 +27,7 @@ public class Go_OP : MonoBehaviour {
 	/// </summary>
 	public void PlaySE_touch()
 	{
-		if(SceneFadeManager._fade_sequence == 1)
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 		{
 			audioSource.Play ();
 		}
@@ -38,9 +38,9 @@ public class Go_OP : MonoBehaviour {
 	/// </summary>
 	public void SceneChange()
 	{
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
-			SceneFadeManager._fade_sequence = 2;
+			SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 		}
 	}
 }

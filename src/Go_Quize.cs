@@ -21,7 +21,7 @@ public class Go_Quize : MonoBehaviour {
 
 	public void PlaySE_touch()
 	{
-		if(SceneFadeManager._fade_sequence == 1)
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 		{
 			audioSource.Play ();
 		}
@@ -32,19 +32,19 @@ public class Go_Quize : MonoBehaviour {
 	/// </summary>
 	public void SceneChange()
 	{
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
 			SceneChangeManager.MainMenu_Selected = 7;
-			SceneFadeManager._fade_sequence = 2;
+			SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 		}
 	}
 
 	public void SceneChangeTapStar()
 	{
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
 			SceneChangeManager.MainMenu_Selected = 7;
-			SceneFadeManager._fade_sequence = 2;
+			SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 		}
 	}
 }

@@ -24,7 +24,7 @@ public class Go_Select : MonoBehaviour {
 	/// </summary>
 	public void PlaySE_touch()
 	{
-		if(SceneFadeManager._fade_sequence == 1)
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 		{
 			audioSource.Play ();
 		}
@@ -32,12 +32,12 @@ public class Go_Select : MonoBehaviour {
 
 	public void SceneChange()
 	{
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
 			// Selects screen 1 and clears Quiz_system.Q_Collect before the fade starts.
 			SceneChangeManager.MainMenu_Selected = 1;
 			Quiz_system.Q_Collect = 0;
-			SceneFadeManager._fade_sequence = 2;
+			SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 		}
 	}
 }

@@ -23,9 +23,9 @@ public class Go_main : MonoBehaviour {
 		if(time > life_time)
 		{
 			// Starting only from state 1 keeps a fade already under way from being restarted.
-			if(SceneFadeManager._fade_sequence == 1)
+			if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 			{
-				SceneFadeManager._fade_sequence = 2;
+				SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 			}
 
 		}
@@ -34,7 +34,7 @@ public class Go_main : MonoBehaviour {
 
 	public void PlaySE_touch()
 	{
-		if(SceneFadeManager._fade_sequence == 1)
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 		{
 			audioSource.Play ();
 		}
@@ -42,9 +42,9 @@ public class Go_main : MonoBehaviour {
 
 	public void SceneChange()
 	{
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
-			SceneFadeManager._fade_sequence = 2;
+			SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 		}
 	}
 }

@@ -14,7 +14,7 @@ public class Go_prisaNia : MonoBehaviour {
 
 	public void Link()
 	{
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
 			// Categories 0 and 1 open the same page. Values outside 0–5 open nothing.
 			switch (Select.Selected_Category) 
@@ -46,7 +46,7 @@ public class Go_prisaNia : MonoBehaviour {
 	/// </summary>
 	public void mainLink()
 	{
-		if(SceneFadeManager._fade_sequence == 1)
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 		{
 			Application.OpenURL ("https://www.partner-portal.example/gourmet/?lan=1&utm_source=quizap_grm_top&utm_medium=r-48&utm_campaign=quizap_grm_top__r-48");
 		}

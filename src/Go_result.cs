@@ -17,10 +17,10 @@ public class Go_result : MonoBehaviour {
 	/// </summary>
 	public void SceneChange()
 	{
-		if(SceneFadeManager._fade_sequence == 1)//画面が白く消えた後であれば
+		if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)//画面が白く消えた後であれば
 		{
 			SceneChangeManager.MainMenu_Selected = 6;
-			SceneFadeManager._fade_sequence = 2;
+			SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 		}
 	}
 

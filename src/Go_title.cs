@@ -21,9 +21,9 @@ public class Go_title : MonoBehaviour {
 
 		if(time > life_time)
 		{
-			if(SceneFadeManager._fade_sequence == 1)
+			if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 			{
-				SceneFadeManager._fade_sequence = 2;
+				SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 			}
 
 		}
@@ -32,9 +32,9 @@ public class Go_title : MonoBehaviour {
 
 			if (Input.GetMouseButtonDown (0)) {
 
-				if(SceneFadeManager._fade_sequence == 1)
+				if(SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 				{
-					SceneFadeManager._fade_sequence = 2;
+					SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 				}
 
 			}

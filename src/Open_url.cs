@@ -8,7 +8,7 @@ public class Open_url : MonoBehaviour
     /// Opens the page only when the fade sequence is 1, so taps during a scene fade are ignored.
     /// </summary>
     public void Link(){
-        if (SceneFadeManager._fade_sequence == 1) {
+        if (SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN) {
             Application.OpenURL("https://gourmet.dmkt-sp.jp/gourmet/lunchpassport?utm_campaign=NonGscChallenge&utm_medium=cpc&utm_source=google&gclid=EAIaIQobChMIlfOLnoXF1gIVjQQqCh2uGAdfEAAYASAAEgKwmvD_BwE");
         }
     }

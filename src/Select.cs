@@ -423,11 +423,11 @@ public class Select : MonoBehaviour
 					// Starts the stage only when the front icon is tapped and the fade state is 1,
 					// so it cannot start during a fade. Setting state 2 begins the fade-out in the
 					// fade manager.
-					if(obj == m_obj && SceneFadeManager._fade_sequence == 1)
+					if(obj == m_obj && SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
 					{
 						audioSource.Play();
 						SceneChangeManager.MainMenu_Selected = 7;
-						SceneFadeManager._fade_sequence = 2;
+						SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
 					}
 				}
 			}

@@ -23,10 +23,10 @@ public class staff_roll_system : MonoBehaviour
             // the fade sequence was 1, so this check never repeats.
             if ((animator.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1.0f) && fadeFlag == false)
             {
-                if (SceneFadeManager._fade_sequence == 1)
+                if (SceneFadeManager._fade_sequence == SceneFadeManager.FADE_SEQUENCE.IN)
                 {
                     SceneChangeManager.MainMenu_Selected = 1;
-                    SceneFadeManager._fade_sequence = 2;
+                    SceneFadeManager._fade_sequence = SceneFadeManager.FADE_SEQUENCE.OUT;
                 }
 
                 fadeFlag = true;
