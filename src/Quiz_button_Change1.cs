@@ -18,15 +18,15 @@ public class Quiz_button_Change1 : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-        // Any state other than 0, 1 or 2 leaves the last sprite in place.
+        // Any state other than NONE, RIGHT or WRONG leaves the last sprite in place.
         switch (Quiz_system.Quiz_button1) {
-            case 0:
+            case (int)Quiz_button.ButtonState.NONE:
                 BGImage.sprite = Element[0];
                 break;
-            case 1:
+            case (int)Quiz_button.ButtonState.RIGHT:
                 BGImage.sprite = Element[1];
                 break;
-            case 2:
+            case (int)Quiz_button.ButtonState.WRONG:
                 BGImage.sprite = Element[2];
                 break;
             default:
