@@ -14,23 +14,23 @@ public class Change_Select_Planel : MonoBehaviour {
 
         switch (Select.Selected_Category)
         {
-            case 0:
-            case 1:
+            case (int)SelectCategory.Kids_Sports_Entertainment:
+            case (int)SelectCategory.Kids_Book_Knowlege:
                 save_Data.stage1Clear = true;
                 break;
-            case 2:
+            case (int)SelectCategory.Daily_Supermarket:
                 save_Data.stage2Clear = true;
                 Choise_Planel = Resources.Load("UI_Select/UI_select_1_ticket_star", typeof(Sprite)) as Sprite;
                 break;
-            case 3:
+            case (int)SelectCategory.Daily_Home_Cooking:
                 save_Data.stage3Clear = true;
                 Choise_Planel = Resources.Load("UI_Select/UI_select_5_recipe_star", typeof(Sprite)) as Sprite;
                 break;
-            case 4:
+            case (int)SelectCategory.Daily_EatingOut:
                 save_Data.stage4Clear = true;
                 Choise_Planel = Resources.Load("UI_Select/UI_select_2_gaisyoku_star", typeof(Sprite)) as Sprite;
                 break;
-            case 5:
+            case (int)SelectCategory.Daily_Information:
                 save_Data.stage5Clear = true;
                 Choise_Planel = Resources.Load("UI_Select/UI_select_3_info_star", typeof(Sprite)) as Sprite;
                 break;

@@ -19,22 +19,22 @@ public class Go_prisaNia : MonoBehaviour {
 			// Categories 0 and 1 open the same page. Values outside 0–5 open nothing.
 			switch (Select.Selected_Category) 
 			{
-			case 0: 
+			case (int)SelectCategory.Kids_Sports_Entertainment: 
 				Application.OpenURL ("https://www.partner-portal.example/gourmet/present_top?lan=1&utm_source=quizap_grm_present_top&utm_medium=r-48&utm_campaign=quizap_grm_present_top__r-48");
 				break;
-			case 1: 
+			case (int)SelectCategory.Kids_Book_Knowlege: 
 				Application.OpenURL ("https://www.partner-portal.example/gourmet/present_top?lan=1&utm_source=quizap_grm_present_top&utm_medium=r-48&utm_campaign=quizap_grm_present_top__r-48");
 				break;
-			case 2:
+			case (int)SelectCategory.Daily_Supermarket:
 				Application.OpenURL ("https://www.partner-portal.example/gourmet/coupon_top?lan=1&utm_source=quizap_grm_coupon_top&utm_medium=r-48&utm_campaign=quizap_grm_coupon_top__r-48");
 				break;
-			case 3:
+			case (int)SelectCategory.Daily_Home_Cooking:
 				Application.OpenURL ("https://www.partner-portal.example/gourmet/recipe_top?lan=1&utm_source=quizap_grm_recipe_top&utm_medium=r-48&utm_campaign=quizap_grm_recipe_top__r-48");
 				break;
-			case 4: 
+			case (int)SelectCategory.Daily_EatingOut: 
 				Application.OpenURL ("https://www.partner-portal.example/gourmet/restaurant_top?lan=1&utm_source=quizap_grm_restaurant_top&utm_medium=r-48&utm_campaign=quizap_grm_restaurant_top__r-48");
 				break;
-			case 5:
+			case (int)SelectCategory.Daily_Information:
 				Application.OpenURL ("https://www.partner-portal.example/gourmet/magazine_top?lan=1&utm_source=quizap_grm_magazine_top&utm_medium=r-48&utm_campaign=quizap_grm_magazine_top__r-48");
 				break;
 			}

@@ -295,19 +295,19 @@ public class Quiz_system : MonoBehaviour
 
 		switch (selectedCategory)
 		{
-			case 0:
-			case 1:
+			case (int)SelectCategory.Kids_Sports_Entertainment:
+			case (int)SelectCategory.Kids_Book_Knowlege:
 				get_monsterNumber = m_get_monster1; break;
-			case 2:
+			case (int)SelectCategory.Daily_Supermarket:
 				get_monsterNumber = m_get_monster2;
 				break;
-			case 3:
+			case (int)SelectCategory.Daily_Home_Cooking:
 				get_monsterNumber = m_get_monster3;
 				break;
-			case 4:
+			case (int)SelectCategory.Daily_EatingOut:
 				get_monsterNumber = m_get_monster4;
 				break;
-			case 5: get_monsterNumber = m_get_monster5;
+			case (int)SelectCategory.Daily_Information: get_monsterNumber = m_get_monster5;
 				break;
 		}
 		// A category whose six monsters are all won has a count of 6. Clamping to 5 replays the
@@ -379,7 +379,7 @@ public class Quiz_system : MonoBehaviour
 		worldInfo.GetComponent<Text>().text = m_worldName[selectedCategory] + "の星：エリア " + ((int)get_monsterNumber + 1);
 
 		//モンスターのテキスト変更
-		if (selectedCategory == 0)
+		if (selectedCategory == (int)SelectCategory.Kids_Sports_Entertainment)
 		{
 			// Monster names use six rows per category. Category 0 and category 1 both read rows 0
 			// to 5.
@@ -798,7 +798,7 @@ public class Quiz_system : MonoBehaviour
             Get_monster_audioSource.Play();
             int selectedCategory = Select.Selected_Category;
 			//モンスター名をゲット
-			if (selectedCategory == 0)
+			if (selectedCategory == (int)SelectCategory.Kids_Sports_Entertainment)
 			{
 				Text.GetComponent<UnityEngine.UI.Text>().text = "おめでとう！\n" + (monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * selectedCategory)][0]).ToString() + "\nが仲間になった！";
 
@@ -813,8 +813,8 @@ public class Quiz_system : MonoBehaviour
 			// on to the next area. A count of 6 changes nothing.
 			switch (selectedCategory)
 			{
-				case 0:
-				case 1:
+				case (int)SelectCategory.Kids_Sports_Entertainment:
+				case (int)SelectCategory.Kids_Book_Knowlege:
 					if (m_get_monster1 == 0)
 					{
 						MonsterManager.MonsterID_1 = true;
@@ -847,7 +847,7 @@ public class Quiz_system : MonoBehaviour
 					}
 					break;
 
-				case 2:
+				case (int)SelectCategory.Daily_Supermarket:
 					if (m_get_monster2 == 0)
 					{
 						MonsterManager.MonsterID_7 = true;
@@ -880,7 +880,7 @@ public class Quiz_system : MonoBehaviour
 					}
 					break;
 
-				case 3:
+				case (int)SelectCategory.Daily_Home_Cooking:
 					if (m_get_monster3 == 0)
 					{
 						MonsterManager.MonsterID_13 = true;
@@ -913,7 +913,7 @@ public class Quiz_system : MonoBehaviour
 					}
 
 					break;
-				case 4:
+				case (int)SelectCategory.Daily_EatingOut:
 					if (m_get_monster4 == 0)
 					{
 						MonsterManager.MonsterID_19 = true;
@@ -946,7 +946,7 @@ public class Quiz_system : MonoBehaviour
 					}
 					break;
 
-				case 5:
+				case (int)SelectCategory.Daily_Information:
 					if (m_get_monster5 == 0)
 					{
 						MonsterManager.MonsterID_25 = true;
@@ -1002,24 +1002,24 @@ public class Quiz_system : MonoBehaviour
 
 			switch (selectedCategory)
 			{
-				case 0:
-				case 1:
+				case (int)SelectCategory.Kids_Sports_Entertainment:
+				case (int)SelectCategory.Kids_Book_Knowlege:
 					r_master.stage1Score += Q_Collect;
 					r_master.stage1Play += 1;
 					break;
-				case 2:
+				case (int)SelectCategory.Daily_Supermarket:
 					r_master.stage2Score += Q_Collect;
 					r_master.stage2Play += 1;
 					break;
-				case 3:
+				case (int)SelectCategory.Daily_Home_Cooking:
 					r_master.stage3Score += Q_Collect;
 					r_master.stage3Play += 1;
 					break;
-				case 4:
+				case (int)SelectCategory.Daily_EatingOut:
 					r_master.stage4Score += Q_Collect;
 					r_master.stage4Play += 1;
 					break;
-				case 5:
+				case (int)SelectCategory.Daily_Information:
 					r_master.stage5Score += Q_Collect;
 					r_master.stage5Play += 1;
 					break;
@@ -1047,7 +1047,7 @@ public class Quiz_system : MonoBehaviour
 
 			int selectedCategory = Select.Selected_Category;
 			//モンスター名をゲット
-			if (selectedCategory == 0)
+			if (selectedCategory == (int)SelectCategory.Kids_Sports_Entertainment)
 			{
 				Text.GetComponent<UnityEngine.UI.Text>().text = "" + (monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * selectedCategory)][0]).ToString() + "\nはどこかに立ち去ってしまった・・・。";
 
@@ -1060,24 +1060,24 @@ public class Quiz_system : MonoBehaviour
 
 			switch (selectedCategory)
 			{
-				case 0:
-				case 1:
+				case (int)SelectCategory.Kids_Sports_Entertainment:
+				case (int)SelectCategory.Kids_Book_Knowlege:
 					master.stage1Score += Q_Collect;
 					master.stage1Play += 1;
 					break;
-				case 2:
+				case (int)SelectCategory.Daily_Supermarket:
 					master.stage2Score += Q_Collect;
 					master.stage2Play += 1;
 					break;
-				case 3:
+				case (int)SelectCategory.Daily_Home_Cooking:
 					master.stage3Score += Q_Collect;
 					master.stage3Play += 1;
 					break;
-				case 4:
+				case (int)SelectCategory.Daily_EatingOut:
 					master.stage4Score += Q_Collect;
 					master.stage4Play += 1;
 					break;
-				case 5:
+				case (int)SelectCategory.Daily_Information:
 					master.stage5Score += Q_Collect;
 					master.stage5Play += 1;
 					break;

@@ -23,24 +23,24 @@ public class Select_Stage_Name : MonoBehaviour
 		// must hold at least five sprites.
 		switch (Select.Selected_Category)
 		{
-		case 0:
-		case 1: // KIDS
+		case (int)SelectCategory.Kids_Sports_Entertainment:
+		case (int)SelectCategory.Kids_Book_Knowlege: // KIDS
 			TitleImage.sprite = Element[0];
 			StageName.sizeDelta = new Vector2 (184, 44);
 			break;
-		case 2: // COUPON
+		case (int)SelectCategory.Daily_Supermarket: // COUPON
 			TitleImage.sprite = Element[1];
 			StageName.sizeDelta = new Vector2 (220, 44);
 			break;
-		case 3: // RECIPE
+		case (int)SelectCategory.Daily_Home_Cooking: // RECIPE
 			TitleImage.sprite = Element[2];
 			StageName.sizeDelta = new Vector2 (180, 44);
 			break;
-		case 4: // EATINGOUT
+		case (int)SelectCategory.Daily_EatingOut: // EATINGOUT
 			TitleImage.sprite = Element[3];
 			StageName.sizeDelta = new Vector2 (150, 44);
 			break;
-		case 5: // INFORMATION
+		case (int)SelectCategory.Daily_Information: // INFORMATION
 			TitleImage.sprite = Element[4];
 			StageName.sizeDelta = new Vector2 (150, 44);
 			break;

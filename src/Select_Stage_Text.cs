@@ -67,8 +67,8 @@ public class Select_Stage_Text : MonoBehaviour
 
 		switch (Select.Selected_Category)
 		{
-		case 0:
-		case 1: // KIDS
+		case (int)SelectCategory.Kids_Sports_Entertainment:
+		case (int)SelectCategory.Kids_Book_Knowlege: // KIDS
 			GetComponent<Text>().text = "キャラ弁作れる人って凄いなーって思う。\n" +
 										"うん、想像もつかない。いつか私も鼻歌歌いながらパパッと作れちゃったり・・・\nふふ、楽しみ。";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
@@ -79,7 +79,7 @@ public class Select_Stage_Text : MonoBehaviour
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
-		case 2: // COUPON
+		case (int)SelectCategory.Daily_Supermarket: // COUPON
 			GetComponent<Text>().text = "お得なものとお得でないものがあるならば\n" +
 										"お得なものが良いに決まっている。\n" +
 										"君もそう思うだろう？";
@@ -89,7 +89,7 @@ public class Select_Stage_Text : MonoBehaviour
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
-		case 3: // RECIPE
+		case (int)SelectCategory.Daily_Home_Cooking: // RECIPE
 			GetComponent<Text>().text = "この星の構造物はキッチンを彷彿とさせるもので出来ている。\n" +
 										"降り立ったものは料理を作りたい衝動に駆られるようだ。";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
@@ -98,7 +98,7 @@ public class Select_Stage_Text : MonoBehaviour
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
-		case 4: // EATINGOUT
+		case (int)SelectCategory.Daily_EatingOut: // EATINGOUT
 			GetComponent<Text>().text = "ああ今日はもう何も作りたくない！\n" +
 										"外食だ外食！\n" +
 										"何食べる？寿司？焼肉？ラーメン？\n" +
@@ -109,7 +109,7 @@ public class Select_Stage_Text : MonoBehaviour
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
-		case 5: // INFORMATION
+		case (int)SelectCategory.Daily_Information: // INFORMATION
 			GetComponent<Text>().text = "な、なんだって？まさかそんな…！\n" +
 										"や…やめてくれ…今の私ではこの星の\n" +
 										"情報量についていけない…！！！";
