@@ -7,12 +7,9 @@ public class ChangeEarthGrade : MonoBehaviour {
     // Use this for initialization
     void Start () {
         earth_grade = Quiz_system.m_get_monster1 + Quiz_system.m_get_monster2 + Quiz_system.m_get_monster3 + Quiz_system.m_get_monster4 + Quiz_system.m_get_monster5;
-        earth_grade = earth_grade /= 3;
+        earth_grade /= 3;
 
-        Sprite image_earth = Resources.Load("UI_home/earth/earth_00", typeof(Sprite)) as Sprite;
-        
-
-        image_earth = Resources.Load("UI_home/earth/earth_" + earth_grade.ToString("D2"), typeof(Sprite)) as Sprite;
+        Sprite image_earth = Resources.Load("UI_home/earth/earth_" + earth_grade.ToString("D2"), typeof(Sprite)) as Sprite;
 
         Image image = this.GetComponent<Image>();
         image.sprite = image_earth;

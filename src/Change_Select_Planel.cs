@@ -67,11 +67,11 @@ public class Change_Select_Planel : MonoBehaviour {
             panelAnimator.Play("cleartext_popup_animation", 0, 0.5f);
 
             //地球から出てくるアニメーションを読み込んで再生する
-            GameObject Friend = GameObject.Find("Friend").gameObject;
+            GameObject Friend = GameObject.Find("Friend");
             Animator monsterAnimator = Friend.GetComponent<Animator>();
             monsterAnimator.Play("fadein_people_animation", 0, 0.5f);
             //地球から出てくるアニメーションを読み込んで再生する
-            GameObject Doctor = GameObject.Find("Doctor").gameObject;
+            GameObject Doctor = GameObject.Find("Doctor");
             Animator monsterAnimator2 = Doctor.GetComponent<Animator>();
             monsterAnimator2.Play("fadein_doctor_animation", 0, 0.5f);
 

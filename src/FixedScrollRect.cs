@@ -34,7 +34,7 @@ public class FixedScrollRect : ScrollRect {
 	private float Velocity {
 		get {
 			// The vertical value is negated so its sign matches AnchoredPosition.
-			return (int)infinityScroll.direction == (int)Direction.vertical ? -base.velocity.y : base.velocity.x;
+			return infinityScroll.direction == Direction.vertical ? -base.velocity.y : base.velocity.x;
 		}
 	}
 	
@@ -43,12 +43,12 @@ public class FixedScrollRect : ScrollRect {
 			if (_rectTransform == null) {
 				// Takes the first child as the scrolled content. The setter relies on this cache;
 				// Update always reads before it writes.
-				_rectTransform = (RectTransform)base.transform.GetChild(0).GetComponent<RectTransform>();
+				_rectTransform = base.transform.GetChild(0).GetComponent<RectTransform>();
 			}
-			return (int)infinityScroll.direction == (int)Direction.vertical ? -_rectTransform.anchoredPosition.y : _rectTransform.anchoredPosition.x;
+			return infinityScroll.direction == Direction.vertical ? -_rectTransform.anchoredPosition.y : _rectTransform.anchoredPosition.x;
 		}
 		set {
-			if ((int)infinityScroll.direction == (int)Direction.vertical) {
+			if (infinityScroll.direction == Direction.vertical) {
 				// The setter forces the other axis to 0.
 				_rectTransform.anchoredPosition = new Vector2(0, -value);
 			}
@@ -126,7 +126,7 @@ public class FixedScrollRect : ScrollRect {
 		if (dist < MAX_DISTANCE) {
 			// Uses the current pointer position, not eventData. The hit object must carry
 			// zukan_popup.
-			Vector2 point = (Vector2)Camera.main.ScreenToWorldPoint (Input.mousePosition);//maincameraで撮影しているところから考える
+			Vector2 point = Camera.main.ScreenToWorldPoint (Input.mousePosition);//maincameraで撮影しているところから考える
 			//クリック
 			RaycastHit2D hitInfo = Physics2D.Raycast (point, -Vector2.up);
 			if (hitInfo) {

@@ -236,7 +236,7 @@ public class Quiz_system : MonoBehaviour
 
 		// Shuffles the order of the first question's choices. The copy puts the result back into
 		// choice_num, which is the array every lookup reads.
-		int[] shuffle_num = Random_Math.Choice_Shuffle(choice_num).ToArray();
+		int[] shuffle_num = Random_Math.Choice_Shuffle(choice_num);
 		Array.Copy(shuffle_num, choice_num, 4);
 		Vanish_animation.vanish = 0;
 		Vanish_animation.poseFlag = false;
@@ -357,7 +357,7 @@ public class Quiz_system : MonoBehaviour
 
 
 		//エリアに応じた問題順
-		int j = int.Parse(stageDatas[(int)get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
+		int j = int.Parse(stageDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
 
 		//配列の最後にする。質問は1-19で書かれているので0-18に変更し、正解番号を探す。
 		j--;
@@ -367,7 +367,7 @@ public class Quiz_system : MonoBehaviour
 		for (int i = 0; i < 4; i++)
 		{
 			//正解問題格納
-			if (((int)choice_num[i] + 1) == Convert.ToInt32(quizDatas[j][(int)QUIZ_DATA.ANSWER_NUMBER]))
+			if ((choice_num[i] + 1) == Convert.ToInt32(quizDatas[j][(int)QUIZ_DATA.ANSWER_NUMBER]))
 			{
 				correct_num = i;
 			}
@@ -376,23 +376,23 @@ public class Quiz_system : MonoBehaviour
 		//背景
 		GameObject worldInfo = m_panel[1].transform.Find("header_back").transform.Find("world_name").gameObject;
 		// Shows the area to the player as 1-based.
-		worldInfo.GetComponent<Text>().text = m_worldName[selectedCategory] + "の星：エリア " + ((int)get_monsterNumber + 1);
+		worldInfo.GetComponent<Text>().text = m_worldName[selectedCategory] + "の星：エリア " + (get_monsterNumber + 1);
 
 		//モンスターのテキスト変更
 		if (selectedCategory == (int)SelectCategory.Kids_Sports_Entertainment)
 		{
 			// Monster names use six rows per category. Category 0 and category 1 both read rows 0
 			// to 5.
-			worldText.GetComponent<Text>().text = "" + (monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * selectedCategory)][0]).ToString() + "\nが現れた！";
+			worldText.GetComponent<Text>().text = monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * selectedCategory)][0] + "\nが現れた！";
 
 		}
 		else
 		{
-			worldText.GetComponent<Text>().text = "" + monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (selectedCategory - 1))][0].ToString() + "\nが現れた！";
+			worldText.GetComponent<Text>().text = monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (selectedCategory - 1))][0] + "\nが現れた！";
 		}
 
 		//モンスター画像
-		var monsterInfo = (selectedCategory-1) * 6 + 1 + (int)get_monsterNumber;
+		var monsterInfo = (selectedCategory-1) * 6 + 1 + get_monsterNumber;
 		Texture2D monsterImage = Resources.Load("monster/monster_" + monsterInfo.ToString("D2")) as Texture2D;
 		var monsterTexture = m_panel[0].transform.Find("monster").gameObject;
 		Image sampleImage = monsterTexture.GetComponent<Image>();
@@ -425,7 +425,7 @@ public class Quiz_system : MonoBehaviour
 	private void QuestionTypeWrite()
 	{
 		//エリアに応じた問題順
-		int j = int.Parse(stageDatas[(int)get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
+		int j = int.Parse(stageDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
 
 		//配列の最後にする。質問は1-19で書かれているので0-18に変更し、正解番号を探す。
 		j--;
@@ -464,7 +464,7 @@ public class Quiz_system : MonoBehaviour
 				popupTexture.SetActive(true);
 
 				//タイムバーを消去
-				GameObject TimeBar = m_panel[10].gameObject.transform.Find("TimeBarBase").gameObject;
+				GameObject TimeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
 				TimeBar.SetActive(false);
 
 
@@ -476,7 +476,7 @@ public class Quiz_system : MonoBehaviour
 				Image quastion_header_image = quastion_header.GetComponent<Image>();
 				quastion_header_image.sprite = Sprite.Create(quastion_header_false, new Rect(0, 0, quastion_header_false.width, quastion_header_false.height), Vector2.zero);
 
-				GameObject ios = m_panel[2].gameObject;
+				GameObject ios = m_panel[2];
 				Animator question_ios = ios.GetComponent<Animator>();
 				question_ios.Play("eject", 0, 0.0f);
 
@@ -527,14 +527,13 @@ public class Quiz_system : MonoBehaviour
 							m_panel[10].SetActive(true);
 							m_panel[7].SetActive(false);
 							//アイオスを戻す
-							GameObject ios = m_panel[2].gameObject;
+							GameObject ios = m_panel[2];
 							Animator qPopupTexture = ios.GetComponent<Animator>();
 							qPopupTexture.Play("insert", 0, 1f);
 
 							//バーを動かす
-							GameObject QTimeBar = m_panel[10].gameObject.transform.Find("TimeBarBase").gameObject;
+							GameObject QTimeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
 							qPopupTexture = QTimeBar.GetComponent<Animator>();
-							AnimatorStateInfo currentBarAn = qPopupTexture.GetCurrentAnimatorStateInfo(0);
 							// Restarts the bar at the point saved by Stop_button, so a pause does
 							// not reset the countdown.
 							qPopupTexture.Play("time_rolling", 0, poseNormalizeTime);
@@ -578,15 +577,15 @@ public class Quiz_system : MonoBehaviour
 
 
 		//エリアに応じた問題順
-		int j = int.Parse(stageDatas[(int)get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
+		int j = int.Parse(stageDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
 
 		//配列の最後にする。質問は1-19で書かれているので0-18に変更し、正解番号を探す。
 		j--;
 
-		label[0].transform.Find("Text").GetComponent<Text>().text = "" + quizDatas[j][(int)QUIZ_DATA.SELECT_1 + (int)choice_num[0]];
-		label[1].transform.Find("Text").GetComponent<Text>().text = "" + quizDatas[j][(int)QUIZ_DATA.SELECT_1 + (int)choice_num[1]];
-		label[2].transform.Find("Text").GetComponent<Text>().text = "" + quizDatas[j][(int)QUIZ_DATA.SELECT_1 + (int)choice_num[2]];
-		label[3].transform.Find("Text").GetComponent<Text>().text = "" + quizDatas[j][(int)QUIZ_DATA.SELECT_1 + (int)choice_num[3]];
+		label[0].transform.Find("Text").GetComponent<Text>().text = quizDatas[j][(int)QUIZ_DATA.SELECT_1 + choice_num[0]];
+		label[1].transform.Find("Text").GetComponent<Text>().text = quizDatas[j][(int)QUIZ_DATA.SELECT_1 + choice_num[1]];
+		label[2].transform.Find("Text").GetComponent<Text>().text = quizDatas[j][(int)QUIZ_DATA.SELECT_1 + choice_num[2]];
+		label[3].transform.Find("Text").GetComponent<Text>().text = quizDatas[j][(int)QUIZ_DATA.SELECT_1 + choice_num[3]];
 	}
 
 	//問題のラベルが押されたら
@@ -605,14 +604,14 @@ public class Quiz_system : MonoBehaviour
 			GameObject popupTexture2 = m_panel[3].transform.Find("TimeOver").gameObject;
 			popupTexture2.SetActive(false);
 
-			GameObject is_timeBar = m_panel[10].gameObject.transform.Find("TimeBarBase").gameObject;
+			GameObject is_timeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
 			Animator itbAnimator = is_timeBar.GetComponent<Animator>();
 			// Freezing the bar keeps checkTimeLimit from also reaching the end and counting a
 			// timeout on the same question.
 			itbAnimator.speed = 0.0f;
 
 			//アイオスを戻す
-			GameObject ios = m_panel[2].gameObject;
+			GameObject ios = m_panel[2];
 			Animator question_ios = ios.GetComponent<Animator>();
 			question_ios.Play("eject", 0, 0f);
 
@@ -642,11 +641,11 @@ public class Quiz_system : MonoBehaviour
 			GameObject popupTexture2 = m_panel[3].transform.Find("TimeOver").gameObject;
 			popupTexture2.SetActive(false);
 
-			GameObject is_timeBar = m_panel[10].gameObject.transform.Find("TimeBarBase").gameObject;
+			GameObject is_timeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
 			Animator itbAnimator = is_timeBar.GetComponent<Animator>();
 			itbAnimator.speed = 0.0f;
 			//アイオスを戻す
-			GameObject ios = m_panel[2].gameObject;
+			GameObject ios = m_panel[2];
 			Animator question_ios = ios.GetComponent<Animator>();
 			question_ios.Play("eject", 0, 0f);
 
@@ -727,12 +726,12 @@ public class Quiz_system : MonoBehaviour
 			qText.GetComponent<Text>().text = string.Empty;
 
 			//アイオスを戻す
-			GameObject ios = m_panel[2].gameObject;
+			GameObject ios = m_panel[2];
 			Animator question_ios = ios.GetComponent<Animator>();
 			question_ios.Play("insert", 0, 0f);
 
 			//タイムバーを戻す
-			GameObject is_timeBar = m_panel[10].gameObject.transform.Find("TimeBarBase").gameObject;
+			GameObject is_timeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
 			question_ios = is_timeBar.GetComponent<Animator>();
 			question_ios.Play("time_rolling", 0, 0.0f);
 			question_ios.speed = 1.0f;
@@ -750,18 +749,18 @@ public class Quiz_system : MonoBehaviour
 			//カウントを増やす
 			m_cnt++;
 
-			int j = int.Parse(stageDatas[(int)get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
+			int j = int.Parse(stageDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (int)stageQuizNum[Select.Selected_Category - 1])][m_cnt]);
 			j--;
 
 			//カウントを追加
 			quiz_id++;
 
-			int[] shuffle_num = Random_Math.Choice_Shuffle(choice_num).ToArray();
+			int[] shuffle_num = Random_Math.Choice_Shuffle(choice_num);
 			Array.Copy(shuffle_num, choice_num, 4);
 
 			for (int i = 0; i < 4; i++)
 			{
-				if (((int)choice_num[i] + 1) == Convert.ToInt32(quizDatas[j][(int)QUIZ_DATA.ANSWER_NUMBER]))
+				if ((choice_num[i] + 1) == Convert.ToInt32(quizDatas[j][(int)QUIZ_DATA.ANSWER_NUMBER]))
 				{
 					correct_num = i;
 				}
@@ -800,12 +799,12 @@ public class Quiz_system : MonoBehaviour
 			//モンスター名をゲット
 			if (selectedCategory == (int)SelectCategory.Kids_Sports_Entertainment)
 			{
-				Text.GetComponent<UnityEngine.UI.Text>().text = "おめでとう！\n" + (monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * selectedCategory)][0]).ToString() + "\nが仲間になった！";
+				Text.GetComponent<UnityEngine.UI.Text>().text = "おめでとう！\n" + monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * selectedCategory)][0] + "\nが仲間になった！";
 
 			}
 			else
 			{
-				Text.GetComponent<UnityEngine.UI.Text>().text = "おめでとう！\n" + monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (selectedCategory - 1))][0].ToString() + "\nが仲間になった！";
+				Text.GetComponent<UnityEngine.UI.Text>().text = "おめでとう！\n" + monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (selectedCategory - 1))][0] + "\nが仲間になった！";
 			}
 
 
@@ -1049,12 +1048,12 @@ public class Quiz_system : MonoBehaviour
 			//モンスター名をゲット
 			if (selectedCategory == (int)SelectCategory.Kids_Sports_Entertainment)
 			{
-				Text.GetComponent<UnityEngine.UI.Text>().text = "" + (monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * selectedCategory)][0]).ToString() + "\nはどこかに立ち去ってしまった・・・。";
+				Text.GetComponent<UnityEngine.UI.Text>().text = monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * selectedCategory)][0] + "\nはどこかに立ち去ってしまった・・・。";
 
 			}
 			else
 			{
-				Text.GetComponent<UnityEngine.UI.Text>().text = "" + monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (selectedCategory - 1))][0].ToString() + "\nはどこかに立ち去ってしまった・・・。";
+				Text.GetComponent<UnityEngine.UI.Text>().text = monsterNameDatas[get_monsterNumber + (MONSTER_WORLD_MAX * (selectedCategory - 1))][0] + "\nはどこかに立ち去ってしまった・・・。";
 			}
 
 

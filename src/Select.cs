@@ -330,9 +330,9 @@ public class Select : MonoBehaviour
 
 			// Exact Vector3 equality works here because m_toPos only ever holds the literal
 			// vectors set in Start or the inspector and is only rotated, never interpolated.
-			if(Vector3.zero + new Vector3(0f, 0.6f, -0.2f) == m_toPos[i])
+			if(new Vector3(0f, 0.6f, -0.2f) == m_toPos[i])
 			{
-				m_obj = m_icon[i].gameObject;
+				m_obj = m_icon[i];
 				if(m_obj == m_icon[0]) Selected_Category = (int)Categorized.RECIPE;
 				else if(m_obj == m_icon[1]) Selected_Category = (int)Categorized.KIDS;
 				else if(m_obj == m_icon[2]) Selected_Category = (int)Categorized.EATINGOUT;

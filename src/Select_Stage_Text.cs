@@ -75,7 +75,7 @@ public class Select_Stage_Text : MonoBehaviour
 
 			// The gauge width is the share of 6 collected. For example, 3 collected gives
 			// anchorMax.x = 0.5. Counts above 6 would push the gauge past its back.
-			gege = (float)MonsterManager.KIDS_Monster_Count;
+			gege = MonsterManager.KIDS_Monster_Count;
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
@@ -85,7 +85,7 @@ public class Select_Stage_Text : MonoBehaviour
 										"君もそう思うだろう？";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
 
-			gege = (float)MonsterManager.COUPON_Monster_Count;
+			gege = MonsterManager.COUPON_Monster_Count;
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
@@ -94,7 +94,7 @@ public class Select_Stage_Text : MonoBehaviour
 										"降り立ったものは料理を作りたい衝動に駆られるようだ。";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
 
-			gege = (float)MonsterManager.RECIPE_Monster_Count;
+			gege = MonsterManager.RECIPE_Monster_Count;
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
@@ -105,7 +105,7 @@ public class Select_Stage_Text : MonoBehaviour
 										"ワインで乾杯もいいねえ！";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
 
-			gege = (float)MonsterManager.EATINGOUT_Monster_Count;
+			gege = MonsterManager.EATINGOUT_Monster_Count;
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
@@ -115,7 +115,7 @@ public class Select_Stage_Text : MonoBehaviour
 										"情報量についていけない…！！！";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
 
-			gege = (float)MonsterManager.INFORMATION_Monster_Count;
+			gege = MonsterManager.INFORMATION_Monster_Count;
 			gege /= 6f;
 			gauge.anchorMax = new Vector2 (gege, 1f);
 			break;
