@@ -312,7 +312,7 @@ public class Quiz_system : MonoBehaviour
 		}
 		// A category whose six monsters are all won has a count of 6. Clamping to 5 replays the
 		// last area, so the row and image indices stay within the six areas.
-		if (get_monsterNumber == 6)
+		if (get_monsterNumber == MONSTER_WORLD_MAX)
 			get_monsterNumber -= 1;
 
 		//ステージごとの読み込みデータ
@@ -392,7 +392,7 @@ public class Quiz_system : MonoBehaviour
 		}
 
 		//モンスター画像
-		var monsterInfo = (selectedCategory-1) * 6 + 1 + get_monsterNumber;
+		var monsterInfo = (selectedCategory-1) * MONSTER_WORLD_MAX + 1 + get_monsterNumber;
 		Texture2D monsterImage = Resources.Load("monster/monster_" + monsterInfo.ToString("D2")) as Texture2D;
 		var monsterTexture = m_panel[0].transform.Find("monster").gameObject;
 		Image sampleImage = monsterTexture.GetComponent<Image>();
