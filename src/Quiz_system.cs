@@ -516,10 +516,10 @@ public class Quiz_system : MonoBehaviour
 				if (PoseTimer == 1)
 				{
 					GameObject QPopupTexture = m_panel[7].transform.Find("popup").gameObject;
-					Animator question_ios = QPopupTexture.GetComponent<Animator>();
-					if (question_ios.GetCurrentAnimatorStateInfo(0).IsName("popup_vanish"))
+					Animator popupAnimator = QPopupTexture.GetComponent<Animator>();
+					if (popupAnimator.GetCurrentAnimatorStateInfo(0).IsName("popup_vanish"))
 					{
-						if (question_ios.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1f)
+						if (popupAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1f)
 						{
 							m_panel[1].SetActive(true);
 							m_panel[2].SetActive(true);
@@ -528,15 +528,15 @@ public class Quiz_system : MonoBehaviour
 							m_panel[7].SetActive(false);
 							//アイオスを戻す
 							GameObject ios = m_panel[2];
-							Animator qPopupTexture = ios.GetComponent<Animator>();
-							qPopupTexture.Play("insert", 0, 1f);
+							Animator question_ios = ios.GetComponent<Animator>();
+							question_ios.Play("insert", 0, 1f);
 
 							//バーを動かす
 							GameObject QTimeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
-							qPopupTexture = QTimeBar.GetComponent<Animator>();
+							Animator itbAnimator = QTimeBar.GetComponent<Animator>();
 							// Restarts the bar at the point saved by Stop_button, so a pause does
 							// not reset the countdown.
-							qPopupTexture.Play("time_rolling", 0, poseNormalizeTime);
+							itbAnimator.Play("time_rolling", 0, poseNormalizeTime);
 
 							Vanish_animation.poseFlag = false;
 							PoseTimer = 0;
@@ -732,9 +732,9 @@ public class Quiz_system : MonoBehaviour
 
 			//タイムバーを戻す
 			GameObject is_timeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
-			question_ios = is_timeBar.GetComponent<Animator>();
-			question_ios.Play("time_rolling", 0, 0.0f);
-			question_ios.speed = 1.0f;
+			Animator itbAnimator = is_timeBar.GetComponent<Animator>();
+			itbAnimator.Play("time_rolling", 0, 0.0f);
+			itbAnimator.speed = 1.0f;
 
 			questionTypeWriteNum = 0;
 
@@ -1141,10 +1141,10 @@ public class Quiz_system : MonoBehaviour
 
 		//バーを止める
 		GameObject QTimeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
-		Animator question_ios = QTimeBar.GetComponent<Animator>();
-		if (question_ios.GetCurrentAnimatorStateInfo(0).IsName("time_rolling"))
+		Animator itbAnimator = QTimeBar.GetComponent<Animator>();
+		if (itbAnimator.GetCurrentAnimatorStateInfo(0).IsName("time_rolling"))
 		{
-			poseNormalizeTime = question_ios.GetCurrentAnimatorStateInfo(0).normalizedTime;
+			poseNormalizeTime = itbAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime;
 		}
 		Quiz_button_continue.Init();
 
@@ -1159,14 +1159,14 @@ public class Quiz_system : MonoBehaviour
 	public void Retry_button()
 	{
 		GameObject QPopupTexture = m_panel[7].transform.Find("popup").gameObject;
-		Animator question_ios = QPopupTexture.GetComponent<Animator>();
-		if (question_ios.GetCurrentAnimatorStateInfo(0).IsName("popup"))
+		Animator popupAnimator = QPopupTexture.GetComponent<Animator>();
+		if (popupAnimator.GetCurrentAnimatorStateInfo(0).IsName("popup"))
 		{
-			if (question_ios.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1f)
+			if (popupAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1f)
 			{
 				PoseTimer = 1;
 				Vanish_animation.vanish = 2;
-				question_ios.SetTrigger("Vanish_flag");
+				popupAnimator.SetTrigger("Vanish_flag");
 			}
 		}
 	}
