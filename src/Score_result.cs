@@ -19,17 +19,17 @@ public class Score_result : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		GameObject aa_score = GameObject.Find ("Mapping");
+		GameObject mapping = GameObject.Find ("Mapping");
 		
 		// Order matters: indexes 0–4 are the five category axes that hold the markers, and 5–9 are
 		// the triangle objects that take the generated meshes. Each name must exist under
 		// "Mapping", or Find returns null and .gameObject throws.
-		s_score = new GameObject[]{aa_score.transform.Find ("KIDS").gameObject,aa_score.transform.Find ("COUPON").gameObject,aa_score.transform.Find ("RECIPE").gameObject,aa_score.transform.Find ("EATINGOUT").gameObject,aa_score.transform.Find ("INFOMATION").gameObject,aa_score.transform.Find("Kids_Info_mesh").gameObject,aa_score.transform.Find("Kids_Eatout_mesh").gameObject,aa_score.transform.Find("Info_Coupon_mesh").gameObject,aa_score.transform.Find("Recipe_Eatout_mesh").gameObject,aa_score.transform.Find("Recipe_Coupon_mesh").gameObject};							
+		s_score = new GameObject[]{mapping.transform.Find ("KIDS").gameObject,mapping.transform.Find ("COUPON").gameObject,mapping.transform.Find ("RECIPE").gameObject,mapping.transform.Find ("EATINGOUT").gameObject,mapping.transform.Find ("INFOMATION").gameObject,mapping.transform.Find("Kids_Info_mesh").gameObject,mapping.transform.Find("Kids_Eatout_mesh").gameObject,mapping.transform.Find("Info_Coupon_mesh").gameObject,mapping.transform.Find("Recipe_Eatout_mesh").gameObject,mapping.transform.Find("Recipe_Coupon_mesh").gameObject};							
 			// With no plays the lowest marker is shown directly, because the rating would divide
 			// by zero. S1_score then keeps whatever value the static field already holds.
 			if (result_system.Stage1_play == 0) {
-				GameObject aa11 = s_score [0].transform.Find ("point_KIDS (5)").gameObject;
-				aa11.SetActive (true);	
+				GameObject marker5 = s_score [0].transform.Find ("point_KIDS (5)").gameObject;
+				marker5.SetActive (true);	
 			} else {
 				// Each play can score at most 8, so this scales the total to 0–10 with integer
 				// division. Example: a score of 12 over 2 plays gives 120 / 16 = 7.
@@ -41,103 +41,103 @@ public class Score_result : MonoBehaviour
 			// lights no marker.
 			switch (S1_score) {
 			case 0:		
-				GameObject a = s_score [0].transform.Find ("point_KIDS (5)").gameObject;
-				a.SetActive (true);
+				GameObject marker5 = s_score [0].transform.Find ("point_KIDS (5)").gameObject;
+				marker5.SetActive (true);
 				break;						
 			case 1:		
-				a = s_score [0].transform.Find ("point_KIDS (5)").gameObject;
-				a.SetActive (true);
+				marker5 = s_score [0].transform.Find ("point_KIDS (5)").gameObject;
+				marker5.SetActive (true);
 				break;
 			case 2:		
-				GameObject b = s_score [0].transform.Find ("point_KIDS (4)").gameObject;
-				b.SetActive (true);
+				GameObject marker4 = s_score [0].transform.Find ("point_KIDS (4)").gameObject;
+				marker4.SetActive (true);
 				break;						
 			case 3:		
-				b = s_score [0].transform.Find ("point_KIDS (4)").gameObject;
-				b.SetActive (true);
+				marker4 = s_score [0].transform.Find ("point_KIDS (4)").gameObject;
+				marker4.SetActive (true);
 				break;
 			case 4:		
-				GameObject c = s_score [0].transform.Find ("point_KIDS (3)").gameObject;
-				c.SetActive (true);
+				GameObject marker3 = s_score [0].transform.Find ("point_KIDS (3)").gameObject;
+				marker3.SetActive (true);
 				break;						
 			case 5:		
-				c = s_score [0].transform.Find ("point_KIDS (3)").gameObject;
-				c.SetActive (true);
+				marker3 = s_score [0].transform.Find ("point_KIDS (3)").gameObject;
+				marker3.SetActive (true);
 				break;
 			case 6:		
-				GameObject d = s_score [0].transform.Find ("point_KIDS (2)").gameObject;
-				d.SetActive (true);
+				GameObject marker2 = s_score [0].transform.Find ("point_KIDS (2)").gameObject;
+				marker2.SetActive (true);
 				break;						
 			case 7:		
-				d = s_score [0].transform.Find ("point_KIDS (2)").gameObject;
-				d.SetActive (true);
+				marker2 = s_score [0].transform.Find ("point_KIDS (2)").gameObject;
+				marker2.SetActive (true);
 				break;
 			case 8:		
-				GameObject e = s_score [0].transform.Find ("point_KIDS (1)").gameObject;
-				e.SetActive (true);
+				GameObject marker1 = s_score [0].transform.Find ("point_KIDS (1)").gameObject;
+				marker1.SetActive (true);
 				break;						
 			case 9:		
-				e = s_score [0].transform.Find ("point_KIDS (1)").gameObject;
-				e.SetActive (true);
+				marker1 = s_score [0].transform.Find ("point_KIDS (1)").gameObject;
+				marker1.SetActive (true);
 				break;
 			case 10:		
-				GameObject f = s_score [0].transform.Find ("point_KIDS (0)").gameObject;
-				f.SetActive (true);
+				GameObject marker0 = s_score [0].transform.Find ("point_KIDS (0)").gameObject;
+				marker0.SetActive (true);
 				break;
 		
 		}
 
 			// Same scaling and marker pairing as the first category, applied to the second record.
 			if (result_system.Stage2_play == 0) {
-				GameObject aa12 = s_score [1].transform.Find ("point_COUPON (5)").gameObject;
-				aa12.SetActive (true);
+				GameObject marker5 = s_score [1].transform.Find ("point_COUPON (5)").gameObject;
+				marker5.SetActive (true);
 			} else {
 				S2_score = ((result_system.Stage2_score * 10) / (result_system.Stage2_play * 8));	//점수의 최대값 → 2*4 
 			}
 			switch (S2_score) {
 			case 0:		
-				GameObject a = s_score [1].transform.Find ("point_COUPON (5)").gameObject;
-				a.SetActive (true);
+				GameObject marker5 = s_score [1].transform.Find ("point_COUPON (5)").gameObject;
+				marker5.SetActive (true);
 				break;						
 			case 1:		
-				a = s_score [1].transform.Find ("point_COUPON (5)").gameObject;
-				a.SetActive (true);
+				marker5 = s_score [1].transform.Find ("point_COUPON (5)").gameObject;
+				marker5.SetActive (true);
 				break;
 			case 2:		
-				GameObject b = s_score [1].transform.Find ("point_COUPON (4)").gameObject;
-				b.SetActive (true);
+				GameObject marker4 = s_score [1].transform.Find ("point_COUPON (4)").gameObject;
+				marker4.SetActive (true);
 				break;						
 			case 3:		
-				b = s_score [1].transform.Find ("point_COUPON (4)").gameObject;
-				b.SetActive (true);
+				marker4 = s_score [1].transform.Find ("point_COUPON (4)").gameObject;
+				marker4.SetActive (true);
 				break;
 			case 4:		
-				GameObject c = s_score [1].transform.Find ("point_COUPON (3)").gameObject;
-				c.SetActive (true);
+				GameObject marker3 = s_score [1].transform.Find ("point_COUPON (3)").gameObject;
+				marker3.SetActive (true);
 				break;						
 			case 5:		
-				c = s_score [1].transform.Find ("point_COUPON (3)").gameObject;
-				c.SetActive (true);
+				marker3 = s_score [1].transform.Find ("point_COUPON (3)").gameObject;
+				marker3.SetActive (true);
 				break;
 			case 6:		
-				GameObject d = s_score [1].transform.Find ("point_COUPON (2)").gameObject;
-				d.SetActive (true);
+				GameObject marker2 = s_score [1].transform.Find ("point_COUPON (2)").gameObject;
+				marker2.SetActive (true);
 				break;						
 			case 7:		
-				d = s_score [1].transform.Find ("point_COUPON (2)").gameObject;
-				d.SetActive (true);
+				marker2 = s_score [1].transform.Find ("point_COUPON (2)").gameObject;
+				marker2.SetActive (true);
 				break;
 			case 8:		
-				GameObject e = s_score [1].transform.Find ("point_COUPON (1)").gameObject;
-				e.SetActive (true);
+				GameObject marker1 = s_score [1].transform.Find ("point_COUPON (1)").gameObject;
+				marker1.SetActive (true);
 				break;						
 			case 9:		
-				e = s_score [1].transform.Find ("point_COUPON (1)").gameObject;
-				e.SetActive (true);
+				marker1 = s_score [1].transform.Find ("point_COUPON (1)").gameObject;
+				marker1.SetActive (true);
 				break;
 			case 10:		
-				GameObject f = s_score [1].transform.Find ("point_COUPON (0)").gameObject;
-				f.SetActive (true);
+				GameObject marker0 = s_score [1].transform.Find ("point_COUPON (0)").gameObject;
+				marker0.SetActive (true);
 				break;
 		
 		}
@@ -145,55 +145,55 @@ public class Score_result : MonoBehaviour
 
 			// Same scaling and marker pairing, applied to the third record.
 			if (result_system.Stage3_play == 0) {
-				GameObject aa13 = s_score [2].transform.Find ("point_RECIPE (5)").gameObject;
-				aa13.SetActive (true);
+				GameObject marker5 = s_score [2].transform.Find ("point_RECIPE (5)").gameObject;
+				marker5.SetActive (true);
 			} else {
 				S3_score = ((result_system.Stage3_score * 10) / (result_system.Stage3_play * 8));	//점수의 최대값 → 2*4 
 			}
 			switch (S3_score) {
 			case 0:		
-				GameObject a = s_score [2].transform.Find ("point_RECIPE (5)").gameObject;
-				a.SetActive (true);
+				GameObject marker5 = s_score [2].transform.Find ("point_RECIPE (5)").gameObject;
+				marker5.SetActive (true);
 				break;						
 			case 1:		
-				a = s_score [2].transform.Find ("point_RECIPE (5)").gameObject;
-				a.SetActive (true);
+				marker5 = s_score [2].transform.Find ("point_RECIPE (5)").gameObject;
+				marker5.SetActive (true);
 				break;
 			case 2:		
-				GameObject b = s_score [2].transform.Find ("point_RECIPE (4)").gameObject;
-				b.SetActive (true);
+				GameObject marker4 = s_score [2].transform.Find ("point_RECIPE (4)").gameObject;
+				marker4.SetActive (true);
 				break;						
 			case 3:		
-				b = s_score [2].transform.Find ("point_RECIPE (4)").gameObject;
-				b.SetActive (true);
+				marker4 = s_score [2].transform.Find ("point_RECIPE (4)").gameObject;
+				marker4.SetActive (true);
 				break;
 			case 4:		
-				GameObject c = s_score [2].transform.Find ("point_RECIPE (3)").gameObject;
-				c.SetActive (true);
+				GameObject marker3 = s_score [2].transform.Find ("point_RECIPE (3)").gameObject;
+				marker3.SetActive (true);
 				break;						
 			case 5:		
-				c = s_score [2].transform.Find ("point_RECIPE (3)").gameObject;
-				c.SetActive (true);
+				marker3 = s_score [2].transform.Find ("point_RECIPE (3)").gameObject;
+				marker3.SetActive (true);
 				break;
 			case 6:		
-				GameObject d = s_score [2].transform.Find ("point_RECIPE (2)").gameObject;
-				d.SetActive (true);
+				GameObject marker2 = s_score [2].transform.Find ("point_RECIPE (2)").gameObject;
+				marker2.SetActive (true);
 				break;						
 			case 7:		
-				d = s_score [2].transform.Find ("point_RECIPE (2)").gameObject;
-				d.SetActive (true);
+				marker2 = s_score [2].transform.Find ("point_RECIPE (2)").gameObject;
+				marker2.SetActive (true);
 				break;
 			case 8:		
-				GameObject e = s_score [2].transform.Find ("point_RECIPE (1)").gameObject;
-				e.SetActive (true);
+				GameObject marker1 = s_score [2].transform.Find ("point_RECIPE (1)").gameObject;
+				marker1.SetActive (true);
 				break;						
 			case 9:		
-				e = s_score [2].transform.Find ("point_RECIPE (1)").gameObject;
-				e.SetActive (true);
+				marker1 = s_score [2].transform.Find ("point_RECIPE (1)").gameObject;
+				marker1.SetActive (true);
 				break;
 			case 10:		
-				GameObject f = s_score [2].transform.Find ("point_RECIPE (0)").gameObject;
-				f.SetActive (true);
+				GameObject marker0 = s_score [2].transform.Find ("point_RECIPE (0)").gameObject;
+				marker0.SetActive (true);
 				break;
 			
 			}
@@ -201,55 +201,55 @@ public class Score_result : MonoBehaviour
 
 			// Same scaling and marker pairing, applied to the fourth record.
 			if (result_system.Stage4_play == 0) {
-				GameObject aa14 = s_score [3].transform.Find ("point_EAT (5)").gameObject;
-				aa14.SetActive (true);
+				GameObject marker5 = s_score [3].transform.Find ("point_EAT (5)").gameObject;
+				marker5.SetActive (true);
 			} else {
 				S4_score = ((result_system.Stage4_score * 10) / (result_system.Stage4_play * 8));	//점수의 최대값 → 2*4 
 			}
 			switch (S4_score) {
 			case 0:		
-				GameObject a = s_score [3].transform.Find ("point_EAT (5)").gameObject;
-				a.SetActive (true);
+				GameObject marker5 = s_score [3].transform.Find ("point_EAT (5)").gameObject;
+				marker5.SetActive (true);
 				break;						
 			case 1:		
-				a = s_score [3].transform.Find ("point_EAT (5)").gameObject;
-				a.SetActive (true);
+				marker5 = s_score [3].transform.Find ("point_EAT (5)").gameObject;
+				marker5.SetActive (true);
 				break;
 			case 2:		
-				GameObject b = s_score [3].transform.Find ("point_EAT (4)").gameObject;
-				b.SetActive (true);
+				GameObject marker4 = s_score [3].transform.Find ("point_EAT (4)").gameObject;
+				marker4.SetActive (true);
 				break;						
 			case 3:		
-				b = s_score [3].transform.Find ("point_EAT (4)").gameObject;
-				b.SetActive (true);
+				marker4 = s_score [3].transform.Find ("point_EAT (4)").gameObject;
+				marker4.SetActive (true);
 				break;
 			case 4:		
-				GameObject c = s_score [3].transform.Find ("point_EAT (3)").gameObject;
-				c.SetActive (true);
+				GameObject marker3 = s_score [3].transform.Find ("point_EAT (3)").gameObject;
+				marker3.SetActive (true);
 				break;						
 			case 5:		
-				c = s_score [3].transform.Find ("point_EAT (3)").gameObject;
-				c.SetActive (true);
+				marker3 = s_score [3].transform.Find ("point_EAT (3)").gameObject;
+				marker3.SetActive (true);
 				break;
 			case 6:		
-				GameObject d = s_score [3].transform.Find ("point_EAT (2)").gameObject;
-				d.SetActive (true);
+				GameObject marker2 = s_score [3].transform.Find ("point_EAT (2)").gameObject;
+				marker2.SetActive (true);
 				break;						
 			case 7:		
-				d = s_score [3].transform.Find ("point_EAT (2)").gameObject;
-				d.SetActive (true);
+				marker2 = s_score [3].transform.Find ("point_EAT (2)").gameObject;
+				marker2.SetActive (true);
 				break;
 			case 8:		
-				GameObject e = s_score [3].transform.Find ("point_EAT (1)").gameObject;
-				e.SetActive (true);
+				GameObject marker1 = s_score [3].transform.Find ("point_EAT (1)").gameObject;
+				marker1.SetActive (true);
 				break;						
 			case 9:		
-				e = s_score [3].transform.Find ("point_EAT (1)").gameObject;
-				e.SetActive (true);
+				marker1 = s_score [3].transform.Find ("point_EAT (1)").gameObject;
+				marker1.SetActive (true);
 				break;
 			case 10:		
-				GameObject f = s_score [3].transform.Find ("point_EAT (0)").gameObject;
-				f.SetActive (true);
+				GameObject marker0 = s_score [3].transform.Find ("point_EAT (0)").gameObject;
+				marker0.SetActive (true);
 				break;
 		
 		}
@@ -257,55 +257,55 @@ public class Score_result : MonoBehaviour
 
 			// Same scaling and marker pairing, applied to the fifth record.
 			if (result_system.Stage5_play == 0) {
-				GameObject aa15 = s_score [4].transform.Find ("point_INFO (5)").gameObject;
-				aa15.SetActive (true);
+				GameObject marker5 = s_score [4].transform.Find ("point_INFO (5)").gameObject;
+				marker5.SetActive (true);
 			} else {
 				S5_score = ((result_system.Stage5_score * 10) / (result_system.Stage5_play * 8));	//점수의 최대값 → 2*4 
 			}
 			switch (S5_score) {
 			case 0:		
-				GameObject a = s_score [4].transform.Find ("point_INFO (5)").gameObject;
-				a.SetActive (true);
+				GameObject marker5 = s_score [4].transform.Find ("point_INFO (5)").gameObject;
+				marker5.SetActive (true);
 				break;						
 			case 1:		
-				a = s_score [4].transform.Find ("point_INFO (5)").gameObject;
-				a.SetActive (true);
+				marker5 = s_score [4].transform.Find ("point_INFO (5)").gameObject;
+				marker5.SetActive (true);
 				break;
 			case 2:		
-				GameObject b = s_score [4].transform.Find ("point_INFO (4)").gameObject;
-				b.SetActive (true);
+				GameObject marker4 = s_score [4].transform.Find ("point_INFO (4)").gameObject;
+				marker4.SetActive (true);
 				break;						
 			case 3:		
-				b = s_score [4].transform.Find ("point_INFO (4)").gameObject;
-				b.SetActive (true);
+				marker4 = s_score [4].transform.Find ("point_INFO (4)").gameObject;
+				marker4.SetActive (true);
 				break;
 			case 4:		
-				GameObject c = s_score [4].transform.Find ("point_INFO (3)").gameObject;
-				c.SetActive (true);
+				GameObject marker3 = s_score [4].transform.Find ("point_INFO (3)").gameObject;
+				marker3.SetActive (true);
 				break;						
 			case 5:		
-				c = s_score [4].transform.Find ("point_INFO (3)").gameObject;
-				c.SetActive (true);
+				marker3 = s_score [4].transform.Find ("point_INFO (3)").gameObject;
+				marker3.SetActive (true);
 				break;
 			case 6:		
-				GameObject d = s_score [4].transform.Find ("point_INFO (2)").gameObject;
-				d.SetActive (true);
+				GameObject marker2 = s_score [4].transform.Find ("point_INFO (2)").gameObject;
+				marker2.SetActive (true);
 				break;						
 			case 7:		
-				d = s_score [4].transform.Find ("point_INFO (2)").gameObject;
-				d.SetActive (true);
+				marker2 = s_score [4].transform.Find ("point_INFO (2)").gameObject;
+				marker2.SetActive (true);
 				break;
 			case 8:		
-				GameObject e = s_score [4].transform.Find ("point_INFO (1)").gameObject;
-				e.SetActive (true);
+				GameObject marker1 = s_score [4].transform.Find ("point_INFO (1)").gameObject;
+				marker1.SetActive (true);
 				break;						
 			case 9:		
-				e = s_score [4].transform.Find ("point_INFO (1)").gameObject;
-				e.SetActive (true);
+				marker1 = s_score [4].transform.Find ("point_INFO (1)").gameObject;
+				marker1.SetActive (true);
 				break;
 			case 10:		
-				GameObject f = s_score [4].transform.Find ("point_INFO (0)").gameObject;
-				f.SetActive (true);
+				GameObject marker0 = s_score [4].transform.Find ("point_INFO (0)").gameObject;
+				marker0.SetActive (true);
 				break;
 		
 		}
