@@ -66,8 +66,8 @@ public class BGM_Continue : MonoBehaviour
 			// Reread every frame so a change in tutorial progress switches the track without
 			// reloading the scene. A value of 2 gives home music; any other value, including the
 			// default 0, gives opening music.
-			Tutorial d1 = SaveData.GetClass("t_Data",new Tutorial());
-			if(d1.tutorialPlay == 2){
+			Tutorial tutorial = SaveData.GetClass("t_Data",new Tutorial());
+			if(tutorial.tutorialPlay == 2){
 				if (OldBGMName != bgm_home.name)
 				{
 					BGM.clip = bgm_home;

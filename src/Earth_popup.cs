@@ -26,20 +26,20 @@ public class Earth_popup: MonoBehaviour
 				earth_grade = Quiz_system.m_get_monster1 + Quiz_system.m_get_monster2 + Quiz_system.m_get_monster3 + Quiz_system.m_get_monster4 + Quiz_system.m_get_monster5;
 				// Example: totals of 15 out of 30 give 50%. The result is not capped, so 33 would
 				// show 110%.
-				int e = (int)((earth_grade / 30) * 100);
+				int energy = (int)((earth_grade / 30) * 100);
 				// Needs an object named "Earth" with a child path popup/Text. The Find calls fail
 				// if either is missing.
-				GameObject objE = GameObject.Find("Earth");
-				GameObject childE = objE.transform.Find("popup").gameObject.transform.Find("Text").gameObject;
-				childE.GetComponent<UnityEngine.UI.Text>().text = "エネルギー：" + e + "％";
-				GameObject p = objE.transform.Find("popup").gameObject;
-				p.SetActive(true);
+				GameObject earth = GameObject.Find("Earth");
+				GameObject text = earth.transform.Find("popup").gameObject.transform.Find("Text").gameObject;
+				text.GetComponent<UnityEngine.UI.Text>().text = "エネルギー：" + energy + "％";
+				GameObject popup = earth.transform.Find("popup").gameObject;
+				popup.SetActive(true);
 			}
 			else
 			{
-				GameObject objE = GameObject.Find("Earth");
-				GameObject p = objE.transform.Find("popup").gameObject;
-				p.SetActive(false);
+				GameObject earth = GameObject.Find("Earth");
+				GameObject popup = earth.transform.Find("popup").gameObject;
+				popup.SetActive(false);
 			}
 	}
 

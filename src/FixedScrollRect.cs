@@ -97,14 +97,14 @@ public class FixedScrollRect : ScrollRect {
 		// Example with itemScale 300: at 700 the remainder is 100, under half, so the content
 		// eases back toward 600. At 800 the remainder is 200, so it eases on toward 900. The C# %
 		// keeps the sign, so -800 eases toward -900.
-		var anchorPosY = AnchoredPosition % infinityScroll.itemScale;
+		var remainder = AnchoredPosition % infinityScroll.itemScale;
 		
-		if (Mathf.Abs(anchorPosY) > infinityScroll.itemScale / 2) {
+		if (Mathf.Abs(remainder) > infinityScroll.itemScale / 2) {
 			var v = infinityScroll.itemScale * (AnchoredPosition > 0 ? 1 : - 1);
-			AnchoredPosition += (v - anchorPosY) * Time.deltaTime * POWER;
+			AnchoredPosition += (v - remainder) * Time.deltaTime * POWER;
 		}
 		else {
-			AnchoredPosition -= anchorPosY * Time.deltaTime * POWER;
+			AnchoredPosition -= remainder * Time.deltaTime * POWER;
 		}
 	}
 	

@@ -346,8 +346,8 @@ public class Select : MonoBehaviour
 			m_flag[i].transform.position = Vector3.Lerp (m_flag [i].transform.position, m_toFlagPos [i], Time.deltaTime * ROTATION_SPEED);
 			m_flag [i].transform.localScale = Vector3.Lerp (m_flag [i].transform.localScale, m_toFlagScale [i], Time.deltaTime * ROTATION_SPEED);
 
-			float flame = Vector3.Distance (m_icon [i].transform.position, m_toPos [i]);
-			if (MIN_DIST > flame)
+			float distance = Vector3.Distance (m_icon [i].transform.position, m_toPos [i]);
+			if (MIN_DIST > distance)
 			{
 				count++;
 			}

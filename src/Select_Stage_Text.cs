@@ -63,7 +63,7 @@ public class Select_Stage_Text : MonoBehaviour
 	{
 		RectTransform gauge;
 		gauge = capture_meter.GetComponent<RectTransform>();
-		float gege = 0;
+		float rate = 0;
 
 		switch (Select.Selected_Category)
 		{
@@ -75,9 +75,9 @@ public class Select_Stage_Text : MonoBehaviour
 
 			// The gauge width is the share of 6 collected. For example, 3 collected gives
 			// anchorMax.x = 0.5. Counts above 6 would push the gauge past its back.
-			gege = MonsterManager.KIDS_Monster_Count;
-			gege /= 6f;
-			gauge.anchorMax = new Vector2 (gege, 1f);
+			rate = MonsterManager.KIDS_Monster_Count;
+			rate /= 6f;
+			gauge.anchorMax = new Vector2 (rate, 1f);
 			break;
 		case (int)SelectCategory.Daily_Supermarket: // COUPON
 			GetComponent<Text>().text = "お得なものとお得でないものがあるならば\n" +
@@ -85,18 +85,18 @@ public class Select_Stage_Text : MonoBehaviour
 										"君もそう思うだろう？";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
 
-			gege = MonsterManager.COUPON_Monster_Count;
-			gege /= 6f;
-			gauge.anchorMax = new Vector2 (gege, 1f);
+			rate = MonsterManager.COUPON_Monster_Count;
+			rate /= 6f;
+			gauge.anchorMax = new Vector2 (rate, 1f);
 			break;
 		case (int)SelectCategory.Daily_Home_Cooking: // RECIPE
 			GetComponent<Text>().text = "この星の構造物はキッチンを彷彿とさせるもので出来ている。\n" +
 										"降り立ったものは料理を作りたい衝動に駆られるようだ。";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
 
-			gege = MonsterManager.RECIPE_Monster_Count;
-			gege /= 6f;
-			gauge.anchorMax = new Vector2 (gege, 1f);
+			rate = MonsterManager.RECIPE_Monster_Count;
+			rate /= 6f;
+			gauge.anchorMax = new Vector2 (rate, 1f);
 			break;
 		case (int)SelectCategory.Daily_EatingOut: // EATINGOUT
 			GetComponent<Text>().text = "ああ今日はもう何も作りたくない！\n" +
@@ -105,9 +105,9 @@ public class Select_Stage_Text : MonoBehaviour
 										"ワインで乾杯もいいねえ！";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
 
-			gege = MonsterManager.EATINGOUT_Monster_Count;
-			gege /= 6f;
-			gauge.anchorMax = new Vector2 (gege, 1f);
+			rate = MonsterManager.EATINGOUT_Monster_Count;
+			rate /= 6f;
+			gauge.anchorMax = new Vector2 (rate, 1f);
 			break;
 		case (int)SelectCategory.Daily_Information: // INFORMATION
 			GetComponent<Text>().text = "な、なんだって？まさかそんな…！\n" +
@@ -115,9 +115,9 @@ public class Select_Stage_Text : MonoBehaviour
 										"情報量についていけない…！！！";
 			Get_Num.GetComponentInChildren<Text>().text = "集めた生命体の数：";
 
-			gege = MonsterManager.INFORMATION_Monster_Count;
-			gege /= 6f;
-			gauge.anchorMax = new Vector2 (gege, 1f);
+			rate = MonsterManager.INFORMATION_Monster_Count;
+			rate /= 6f;
+			gauge.anchorMax = new Vector2 (rate, 1f);
 			break;
 		default:
 			break;

@@ -17,14 +17,14 @@ public class d_gurume_popup : MonoBehaviour
         if (mouse_enter == true && mouse_down == true)
         {
             GameObject popup_panel = GameObject.Find("d_grume");
-            GameObject psanel = popup_panel.transform.Find("d_grumeStar").transform.Find("popup").gameObject;
-            psanel.SetActive(true);
+            GameObject popup = popup_panel.transform.Find("d_grumeStar").transform.Find("popup").gameObject;
+            popup.SetActive(true);
         }
         else
         {
             GameObject popup_panel = GameObject.Find("d_grume");
-            GameObject psanel = popup_panel.transform.Find("d_grumeStar").transform.Find("popup").gameObject;
-            psanel.SetActive(false);
+            GameObject popup = popup_panel.transform.Find("d_grumeStar").transform.Find("popup").gameObject;
+            popup.SetActive(false);
         }
     }
 
