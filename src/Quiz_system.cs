@@ -210,8 +210,8 @@ public class Quiz_system : MonoBehaviour
 
 	bool timeStop = false;
 
-	int PoseTimer = 0;
-	float poseNormalizeTime;
+	int PauseState = 0;
+	float pauseNormalizeTime;
 
 	public static int m_get_monster1;
 	public static int m_get_monster2;
@@ -239,7 +239,7 @@ public class Quiz_system : MonoBehaviour
 		int[] shuffle_num = Random_Math.Choice_Shuffle(choice_num);
 		Array.Copy(shuffle_num, choice_num, 4);
 		Vanish_animation.vanish = 0;
-		Vanish_animation.poseFlag = false;
+		Vanish_animation.pauseFlag = false;
 
 		//背景バック
 		GameObject Layout = GameObject.Find("Layout");
@@ -497,7 +497,7 @@ public class Quiz_system : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// A state of 2 with PoseTimer 1 means resuming from pause. That branch waits until the pause
+	/// A state of 2 with PauseState 1 means resuming from pause. That branch waits until the pause
 	/// popup has finished vanishing before it restores the panels.
 	/// </summary>
 	private void Update()
@@ -513,7 +513,7 @@ public class Quiz_system : MonoBehaviour
 			case 2:
 				QuestionTypeWrite();
 				checkTimeLimit();
-				if (PoseTimer == 1)
+				if (PauseState == 1)
 				{
 					GameObject QPopupTexture = m_panel[7].transform.Find("popup").gameObject;
 					Animator popupAnimator = QPopupTexture.GetComponent<Animator>();
@@ -536,10 +536,10 @@ public class Quiz_system : MonoBehaviour
 							Animator itbAnimator = QTimeBar.GetComponent<Animator>();
 							// Restarts the bar at the point saved by Stop_button, so a pause does
 							// not reset the countdown.
-							itbAnimator.Play("time_rolling", 0, poseNormalizeTime);
+							itbAnimator.Play("time_rolling", 0, pauseNormalizeTime);
 
-							Vanish_animation.poseFlag = false;
-							PoseTimer = 0;
+							Vanish_animation.pauseFlag = false;
+							PauseState = 0;
 						}
 					}
 				}
@@ -679,7 +679,7 @@ public class Quiz_system : MonoBehaviour
 	private void Vanish_popup()
 	{
 		//デフォポーズの時
-		if (PoseTimer == 0)
+		if (PauseState == 0)
 		{
 			GameObject popupTexture = m_panel[0].transform.Find("popup").gameObject;
 			Animator bounceScaleController = popupTexture.GetComponent<Animator>();
@@ -1137,14 +1137,14 @@ public class Quiz_system : MonoBehaviour
     public void Stop_button()
     {
 		Vanish_animation.vanish = 3;
-		Vanish_animation.poseFlag = true;
+		Vanish_animation.pauseFlag = true;
 
 		//バーを止める
 		GameObject QTimeBar = m_panel[10].transform.Find("TimeBarBase").gameObject;
 		Animator itbAnimator = QTimeBar.GetComponent<Animator>();
 		if (itbAnimator.GetCurrentAnimatorStateInfo(0).IsName("time_rolling"))
 		{
-			poseNormalizeTime = itbAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime;
+			pauseNormalizeTime = itbAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime;
 		}
 		Quiz_button_continue.Init();
 
@@ -1164,7 +1164,7 @@ public class Quiz_system : MonoBehaviour
 		{
 			if (popupAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1f)
 			{
-				PoseTimer = 1;
+				PauseState = 1;
 				Vanish_animation.vanish = 2;
 				popupAnimator.SetTrigger("Vanish_flag");
 			}

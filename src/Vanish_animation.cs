@@ -11,7 +11,7 @@ public class Vanish_animation : MonoBehaviour
 	private Animator animator;
 
 	//ポーズのフラグを取得する
-	public static bool poseFlag;
+	public static bool pauseFlag;
 
 	float start_wait_time = 2.5f;
 
@@ -28,7 +28,7 @@ public class Vanish_animation : MonoBehaviour
 	{
 
 		// While paused nothing below runs, so the 2.5 second wait resumes where it stopped.
-		if(!poseFlag)
+		if(!pauseFlag)
 		{
 
 		    //最初のフォワードが終わったあとに２．５秒経ったら、リターンへ移行
